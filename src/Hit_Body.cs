@@ -8,8 +8,8 @@ public class Hit_Body : AS_BulletHiter {
 	
 	public UserInterface obj1;
 	/// <summary>
-	/// Once true, HeadShotFun's guarded block and all of BodyShotFun do nothing. This keeps a body
-	/// from being counted or scored twice by further shots.
+	/// Once true, HeadShotFun and BodyShotFun both do nothing. This keeps a body from being counted
+	/// or scored twice by further shots.
 	/// </summary>
 	public bool isEnemyDead;
 	public GameObject istop;
@@ -136,7 +136,6 @@ public class Hit_Body : AS_BulletHiter {
 			}
 
 			obj1.scorefun();
-		}
 
 		if(Application.loadedLevelName.ToString().Equals("Level13a"))
 		{
@@ -246,6 +245,7 @@ public class Hit_Body : AS_BulletHiter {
 		
 		
 		obj1.scorefun();
+		}
 	}
 
 

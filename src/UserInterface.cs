@@ -1400,7 +1400,7 @@ public class UserInterface : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("Level15aLock", 1);
 				LevelComDelayFun();
-				level5complete = true;
+				level15complete = true;
 				if(isadshow==false)
 					{
 						AdsManager.Instance.Evnonix_ApplovinUnityAdmob();

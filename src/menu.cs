@@ -811,13 +811,13 @@ public class menu : MonoBehaviour
         {
             HideTargetGM();
             UserInterface.level6complete = false;
-            Invoke("mission7btnclick", 0.01f);
+            Invoke("mission7abtnclick", 0.01f);
         }
         if (UserInterface.level11complete && levelSelection)
         {
             HideTargetGM();
             UserInterface.level11complete = false;
-            Invoke("mission12btnclick", 0.01f);
+            Invoke("mission12abtnclick", 0.01f);
         }
         if (UserInterface.level2complete && levelSelection)
         {
@@ -830,14 +830,14 @@ public class menu : MonoBehaviour
         {
             HideTargetGM();
             UserInterface.level7complete = false;
-            Invoke("mission8btnclick", 0.01f);
+            Invoke("mission8abtnclick", 0.01f);
 
         }
         if (UserInterface.level12complete && levelSelection)
         {
             HideTargetGM();
             UserInterface.level12complete = false;
-            Invoke("mission13btnclick", 0.01f);
+            Invoke("mission13abtnclick", 0.01f);
 
         }
         if (UserInterface.level3complete && levelSelection)
@@ -851,14 +851,14 @@ public class menu : MonoBehaviour
         {
             HideTargetGM();
             UserInterface.level8complete = false;
-            Invoke("mission9btnclick", 0.01f);
+            Invoke("mission9abtnclick", 0.01f);
 
         }
         if (UserInterface.level13complete && levelSelection)
         {
             HideTargetGM();
             UserInterface.level13complete = false;
-            Invoke("mission14btnclick", 0.01f);
+            Invoke("mission14abtnclick", 0.01f);
 
         }
         if (UserInterface.level4complete && levelSelection)
@@ -884,13 +884,13 @@ public class menu : MonoBehaviour
         {
             HideTargetGM();
             UserInterface.level5complete = false;
-            Invoke("mission6btnclick", 0.01f);
+            Invoke("mission6abtnclick", 0.01f);
         }
         if (UserInterface.level10complete && levelSelection)
         {
             HideTargetGM();
             UserInterface.level10complete = false;
-            Invoke("mission11btnclick", 0.01f);
+            Invoke("mission11abtnclick", 0.01f);
         }
         // Level 15 is the last mission, so completing it reopens the mission 15 briefing.
         if (UserInterface.level15complete && levelSelection)
