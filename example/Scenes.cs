@@ -185,9 +185,9 @@ public static class Scenes
 			Add<eng>(environment);
 		}
 		if (index == 6)
-			foreach (string name in new[] { "Drone", "Drone1", "Drone2", "Drone4", "Drone5" })
+			foreach (var (name, k) in new[] { "Drone", "Drone1", "Drone2", "Drone4", "Drone5" }.Select((n, k) => (n, k)))
 			{
-				var drone = Obj(name, name.Length * 3 - 20, 8, 15);
+				var drone = Obj(name, k * 5 - 10, 8, 15);
 				Add<iMove>(drone, m => m.enabled = false);
 				Add<DroneAttack>(drone, d => { d.enabled = false; d.Bullets = bullet; d.fireposition = drone.transform; });
 			}
@@ -208,7 +208,10 @@ public static class Scenes
 			ui.helisoundGO = Obj("HeliSound", parent: ui.heliGO.transform);
 			Add<AudioSource>(ui.helisoundGO);
 			Add<helisound>(ui.helisoundGO);
-			Add<enter>(Add<SphereCollider>(Obj("HeliDoor", 10, 0, 60)).gameObject, e => e.boss = boss);
+			var door = Obj("HeliDoor", 10, 0, 60);
+			Add<SphereCollider>(door);
+			Add<Rigidbody>(door);
+			Add<enter>(door, e => e.boss = boss);
 			Add<TyperEffectLevel3>(Obj("Subtitle"), t => t.letterPause = 0.05f);
 		}
 		if (family == 4)

@@ -152,6 +152,22 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void EscapeClosesSettingsAndTheShopPanelFirst()
+	{
+		Host.Start("Menu");
+		Host.Click("menu.SettingBtnClick");
+		Host.Key("escape");
+		Assert.False(Menu.settingGO.activeSelf);
+		Assert.False(Menu.quitGO.activeSelf);
+		menu.inAppBool = true;
+		Menu.inAppGO.SetActive(true);
+		Host.Key("escape");
+		Assert.False(menu.inAppBool);
+		Assert.False(Menu.inAppGO.activeSelf);
+		Assert.False(Menu.quitGO.activeSelf);
+	}
+
+	[Fact]
 	public void M6_BriefingFliesInTypesAndCloses()
 	{
 		Host.Start("Menu");

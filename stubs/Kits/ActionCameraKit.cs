@@ -34,7 +34,8 @@ public class AS_ActionPreset : MonoBehaviour
 
 /// <summary>
 /// Follows ObjectFollowing and looks at ObjectLookAt each frame; slow motion sets the time scale
-/// for the given (scaled) time and then puts the earlier scale back.
+/// for the given time (in real seconds, as time runs slow meanwhile) and then puts the earlier
+/// scale back.
 /// </summary>
 public class AS_ActionCamera : MonoBehaviour
 {
@@ -63,7 +64,7 @@ public class AS_ActionCamera : MonoBehaviour
 	public void ActionBullet(float duration)
 	{
 		InAction = true;
-		actionEnd = Time.time + duration;
+		actionEnd = Time.realtimeSinceStartup + duration;
 	}
 
 	public void SlowmotionNow(float scale, float duration)
@@ -71,7 +72,7 @@ public class AS_ActionCamera : MonoBehaviour
 		if (!slow) scaleBefore = Time.timeScale;
 		slow = true;
 		Time.timeScale = scale;
-		slowEnd = Time.time + duration;
+		slowEnd = Time.realtimeSinceStartup + duration;
 	}
 
 	public void Slowmotion(float scale, float duration)
@@ -81,8 +82,8 @@ public class AS_ActionCamera : MonoBehaviour
 
 	void LateUpdate()
 	{
-		if (slow && Time.time >= slowEnd) TimeSet(scaleBefore);
-		if (InAction && Time.time >= actionEnd) InAction = false;
+		if (slow && Time.realtimeSinceStartup >= slowEnd) TimeSet(scaleBefore);
+		if (InAction && Time.realtimeSinceStartup >= actionEnd) InAction = false;
 		if (ObjectFollowing) transform.position = ObjectFollowing.transform.position - ObjectFollowing.transform.forward;
 		if (ObjectLookAt) transform.LookAt(ObjectLookAt.transform);
 	}

@@ -25,7 +25,7 @@ namespace UnityEngine
 		static int building, frameCount;
 		static double fixedTime;
 		static string requested;
-		internal static double time;
+		internal static double time, realTime;
 
 		/// <summary>Every line the game printed or the engine logged, newest last.</summary>
 		public static readonly List<string> Messages = new List<string>();
@@ -76,7 +76,7 @@ namespace UnityEngine
 			Messages.Clear(); Errors.Clear();
 			Input.queuedKeys.Clear(); Input.queuedTouches.Clear();
 			requested = null; QuitRequested = false;
-			time = fixedTime = 0;
+			time = realTime = fixedTime = 0;
 			Time.timeScale = 1; Time.fixedDeltaTime = 0.02f; Time.deltaTime = 0;
 			GUI.drawn.Clear();
 			AudioSource.playedAtPoint.Clear();
@@ -98,6 +98,7 @@ namespace UnityEngine
 			}
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
+			realTime += seconds;
 			Broadcast("Update");
 			RunInvokes();
 			RunRoutines();

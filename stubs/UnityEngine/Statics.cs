@@ -11,6 +11,7 @@ namespace UnityEngine
 		public static float fixedDeltaTime = 0.02f;
 		public static float deltaTime;
 		public static float time => (float)Engine.time;
+		public static float realtimeSinceStartup => (float)Engine.realTime;
 	}
 
 	public static class Application
