@@ -147,7 +147,7 @@ public static class Scenes
 		Add<dronebulletmanage>(bullet, d => d.sparkbullet = Engine.Prefab(Obj("BulletSpark")));
 		Engine.Prefab(bullet);
 
-		var playerBullet = Obj("PlayerBullet");
+		var playerBullet = Obj("PlayerBullet", tag: "Bullet");
 		Add<AS_Bullet>(playerBullet, b => b.enabled = false);
 		var bulletCamera = Camera("BulletCamera", playerBullet.transform);
 		bulletCamera.tag = "myActionCam";

@@ -65,7 +65,6 @@ namespace UnityEngine
 		public Collision(Collider other) { collider = other; }
 		public Collider collider { get; }
 		public GameObject gameObject => collider.gameObject;
-		public Transform transform => collider.transform;
 	}
 
 	public class AudioClip : Object { }

@@ -65,7 +65,6 @@ namespace UnityEngine
 		}
 
 		public static void QueueKey(string key) => Input.queuedKeys.Add(key.ToLowerInvariant());
-		public static void QueueKey(KeyCode key) => QueueKey(key.ToString());
 		public static void QueueTouch(Touch touch) => Input.queuedTouches.Add(touch);
 
 		/// <summary>Destroys everything, kept objects too, and forgets pending work: a fresh start for a test.</summary>
@@ -322,6 +321,7 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Moves the rigidbodies, then reports the pairs that began to overlap; as in the engine, a pair needs a rigidbody on one side.</summary>
 		static void Physics(float step)
 		{
 			foreach (var rb in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Rigidbody>().ToList())
