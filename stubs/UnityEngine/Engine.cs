@@ -114,7 +114,7 @@ namespace UnityEngine
 			Input.End();
 		}
 
-		internal static IEnumerable<GameObject> Live() => objects.Where(g => !g.destroyed && g.activeInHierarchy).ToList();
+		internal static IEnumerable<GameObject> Live() => objects.Where(g => g.activeInHierarchy).ToList();
 
 		internal static void RequestLoad(string name)
 		{
