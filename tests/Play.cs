@@ -29,6 +29,5 @@ public abstract class Play : IDisposable
 
 	protected static GameObject Obj(string name) => GameObject.Find(name);
 	protected static T Script<T>() where T : UnityEngine.Object => (T)UnityEngine.Object.FindObjectsOfType(typeof(T)).First();
-	protected static bool Shown(string panel) => Scenes.Panels.Any(p => p.name == panel && p.activeInHierarchy);
 	protected static void NoErrors() => Assert.Empty(Engine.Errors);
 }
