@@ -115,6 +115,7 @@ public static class Scenes
 		Obj("BackTyre", 0, 0, -5, tag: "Tyre");
 		Add<MenuTyre>(Obj("MenuCar"));
 		Add<NewBehaviourScript>(Obj("GunTurntable"));
+		m.notenoughmoney = Add<Text>(Obj("notenoughmoney"), t => t.text = "notenoughmoney (placeholder text)");
 		Fill();
 	}
 
