@@ -31,7 +31,7 @@ public static class Host
 	{
 		int dot = target.LastIndexOf('.'), slash = target.IndexOf('/');
 		string type = target.Substring(slash + 1, dot - slash - 1), method = target.Substring(dot + 1);
-		var objects = slash < 0 ? Engine.Objects.Where(g => g.activeInHierarchy) : new[] { GameObject.Find(target.Substring(0, slash)) }.Where(g => g);
+		var objects = slash < 0 ? Engine.Live() : new[] { GameObject.Find(target.Substring(0, slash)) }.Where(g => g);
 		var script = objects.SelectMany(g => g.GetComponents<MonoBehaviour>()).FirstOrDefault(c => c.GetType().Name == type)
 			?? throw new ArgumentException("no active " + target.Substring(0, dot));
 		var m = script.GetType().GetMethods().First(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
@@ -63,7 +63,7 @@ public static class Host
 	/// <summary>The scene's name, the time scale, the panels shown, the UI and the saved prefs.</summary>
 	public static string Show()
 	{
-		var live = Engine.Objects.Where(g => g.activeInHierarchy).ToList();
+		var live = Engine.Live();
 		var s = new StringBuilder();
 		s.AppendLine($"scene {Application.loadedLevelName}, time scale {Time.timeScale:0.###}");
 		s.AppendLine("panels: " + string.Join(", ", Scenes.Panels.Where(p => p && p.activeInHierarchy).Select(p => p.name)));

@@ -114,7 +114,8 @@ namespace UnityEngine
 			Input.End();
 		}
 
-		internal static IEnumerable<GameObject> Live() => objects.Where(g => g.activeInHierarchy).ToList();
+		/// <summary>The objects active in the hierarchy, as a list taken now.</summary>
+		public static IEnumerable<GameObject> Live() => objects.Where(g => g.activeInHierarchy).ToList();
 
 		internal static void RequestLoad(string name)
 		{
@@ -324,9 +325,9 @@ namespace UnityEngine
 		/// <summary>Moves the rigidbodies, then reports the pairs that began to overlap; as in the engine, a pair needs a rigidbody on one side.</summary>
 		static void Physics(float step)
 		{
-			foreach (var rb in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Rigidbody>().ToList())
+			foreach (var rb in Live().SelectMany(g => g.components).OfType<Rigidbody>().ToList())
 				rb.transform.position += rb.velocity * step;
-			var all = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Collider>().Where(c => c.enabled).ToList();
+			var all = Live().SelectMany(g => g.components).OfType<Collider>().Where(c => c.enabled).ToList();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
