@@ -53,10 +53,12 @@ public static class Host
 		Engine.Frame(Step);
 	}
 
-	/// <summary>A touch that begins at (x, y), moving by (dx, dy).</summary>
+	/// <summary>A touch that begins at (x, y) with no movement, as the engine reports it, then moves by (dx, dy) the next frame.</summary>
 	public static void Touch(float x, float y, float dx, float dy)
 	{
-		Engine.QueueTouch(new UnityEngine.Touch { phase = TouchPhase.Began, position = new Vector2(x, y), deltaPosition = new Vector2(dx, dy) });
+		Engine.QueueTouch(new UnityEngine.Touch { phase = TouchPhase.Began, position = new Vector2(x, y) });
+		Engine.Frame(Step);
+		Engine.QueueTouch(new UnityEngine.Touch { phase = TouchPhase.Moved, position = new Vector2(x + dx, y + dy), deltaPosition = new Vector2(dx, dy) });
 		Engine.Frame(Step);
 	}
 

@@ -69,7 +69,7 @@ if(GunHanddle.gunnumber==5)
 		for (int i = 0; i < Input.touchCount; ++i) {
 			
 			if (Input.touchCount > 0 ) {
-				if(Input.GetTouch(i).phase==TouchPhase.Began)
+				if(Input.GetTouch(i).phase==TouchPhase.Moved)
 				{
 					if(Input.GetTouch(i).position.x>=AreaTouch.xMin)
 					{
