@@ -224,11 +224,8 @@ public static class Scenes
 			Obj("RightTyre", 1, 0, 1, car.transform, "RightTyre");
 			Obj("LeftTyre", -1, 0, 1, car.transform, "LeftTyre");
 			Add<tyrerotation>(car);
-			foreach (string name in new[] { "Level4Attack", "Level9aAttack", "Level14aAttack" })
-			{
-				var attack = Obj(name, 0, 0, 30);
-				Add<AttackOnCar>(attack, a => a.spark = Obj("Spark", parent: attack.transform, active: false));
-			}
+			var attack = Obj(Names[index] + "Attack", 0, 0, 30);
+			Add<AttackOnCar>(attack, a => a.spark = Obj("Spark", parent: attack.transform, active: false));
 			// The rocket waits, switched off, until the scene launches it.
 			var rocket = Obj("Rocket", 0, 0, 5, active: false);
 			Add<Rigidbody>(rocket);

@@ -304,6 +304,20 @@ public class LevelTests : Play
 		Assert.True(UI.LevelFailGM.activeSelf);
 		Assert.False(Hit_Normal.attackoncar);
 		NoErrors();
+
+		// Other car levels' attack objects in the scene do not take this level's hit.
+		Host.Start("Level9a");
+		foreach (string other in new[] { "Level4Attack", "Level14aAttack" })
+		{
+			var spark = new GameObject("Spark");
+			spark.transform.parent = new GameObject(other).transform;
+			spark.SetActive(false);
+			spark.transform.parent.gameObject.AddComponent<AttackOnCar>().spark = spark;
+		}
+		Engine.Objects.First(g => g.name == "Rocket").SetActive(true);
+		WaitUntil(() => Obj("Spark"), 6);
+		Assert.Equal("Level9aAttack", Obj("Spark").transform.parent.name);
+		NoErrors();
 	}
 
 	[Fact]
