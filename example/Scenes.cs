@@ -14,7 +14,7 @@ public static class Scenes
 	public static readonly string[] Names = { "Menu", "Level1", "Level2", "Level3", "Level4", "Level5", "Level6a", "Level7a", "Level8a", "Level9a", "Level10a", "Level11a", "Level12a", "Level13a", "Level14a", "Level15a" };
 
 	/// <summary>Soldiers per level: enough head shots to reach the level's score threshold.</summary>
-	static readonly int[] Soldiers = { 0, 1, 2, 2, 2, 2, 2, 3, 2, 4, 4, 3, 5, 2, 6, 6 };
+	static readonly int[] Soldiers = { 0, 1, 4, 2, 4, 4, 4, 5, 2, 8, 8, 6, 9, 2, 11, 11 };
 
 	/// <summary>Panels the scene starts with hidden.</summary>
 	static readonly HashSet<string> Hidden = new HashSet<string> {

@@ -21,9 +21,9 @@ public class Hit_Body : AS_BulletHiter {
 	public Animation anim;
 
 	/// <summary>
-	/// Static, so one flag is shared by every Hit_Body in the scene and keeps its value across
-	/// scene loads until start() is called. Once set by a boss kill, the later branches also treat
-	/// non-boss kills as boss kills.
+	/// Static, so one flag is shared by every Hit_Body in the scene. A boss kill sets it for that
+	/// kill's clip, kill camera and boss score; UserInterface.scorefun clears it once that kill is
+	/// scored, as UserInterface.Start and start() do.
 	/// </summary>
 	public static  bool bosskill;
 	
@@ -67,6 +67,10 @@ public class Hit_Body : AS_BulletHiter {
 
 			anim=gameObject.transform.root.GetComponent<Animation>();
 
+			// Level13a and Level8a each handle the kill in their own block below, so that a head
+			// shot counts one kill, plays one death clip and scores once in every level.
+			if(Application.loadedLevelName.ToString().Equals("Level13a")==false && Application.loadedLevelName.ToString().Equals("Level8a")==false)
+			{
 			// In Level3 the boss is told apart by the root tag "Boss". It sets bosskill and plays
 			// "maleDeath01" instead of "Die".
 			if(Application.loadedLevelName.ToString().Equals("Level3"))
@@ -136,7 +140,9 @@ public class Hit_Body : AS_BulletHiter {
 			}
 
 			obj1.scorefun();
-
+			}
+			else
+			{
 		if(Application.loadedLevelName.ToString().Equals("Level13a"))
 		{
 			if(gameObject.transform.root.tag!="Boss")
@@ -158,7 +164,6 @@ public class Hit_Body : AS_BulletHiter {
 				if(bosskill==true)
 					gameObject.transform.root.GetComponent<Animation>()["maleDeath01"].speed = 0.4f;
 			}
-		}
 		
 		if(Application.loadedLevelName.ToString().Equals("Level13a")==false)
 		{
@@ -189,6 +194,7 @@ public class Hit_Body : AS_BulletHiter {
 				GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 			}
 		}
+		}
 		
 		if(Application.loadedLevelName.ToString().Equals("Level8a"))
 		{
@@ -211,7 +217,6 @@ public class Hit_Body : AS_BulletHiter {
 				if(bosskill==true)
 					gameObject.transform.root.GetComponent<Animation>()["maleDeath01"].speed = 0.4f;
 			}
-		}
 		
 		if(Application.loadedLevelName.ToString().Equals("Level8a")==false)
 		{
@@ -242,9 +247,11 @@ public class Hit_Body : AS_BulletHiter {
 				GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 			}
 		}
+		}
 		
 		
 		obj1.scorefun();
+			}
 		}
 	}
 
@@ -599,9 +606,8 @@ public class Hit_Body : AS_BulletHiter {
 					
 					anim=gameObject.transform.root.GetComponent<Animation>();
 					
-					// After a boss has died, bosskill stays true, so a later non-boss kill skips
-					// the "Die" crossfade. Line 556 then sets the speed of "maleDeath01", which
-					// that root must also contain.
+					// bosskill is cleared once the boss's kill is scored (UserInterface.scorefun),
+					// so a later non-boss kill still plays "Die".
 					if(gameObject.transform.root.tag!="Boss")
 					{
 						if(bosskill==false)
@@ -628,8 +634,7 @@ public class Hit_Body : AS_BulletHiter {
 						if(bosskill==false)
 							gameObject.transform.root.GetComponent<Animation>()["Die"].speed = 0.4f;
 
-						// This runs only for a non-boss killed after a boss. It throws if that
-						// root has no "maleDeath01" clip.
+						// bosskill is false for a non-boss kill, so this does not run.
 						if(bosskill==true)
 							gameObject.transform.root.GetComponent<Animation>()["maleDeath01"].speed = 0.4f;			
 					}
@@ -640,14 +645,14 @@ public class Hit_Body : AS_BulletHiter {
 						
 						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
 						
-						// Inside the Level13a branch this test is always false, so the camera
-						// always targets "Bip01" here, for bosses and non-bosses alike.
-						if(Application.loadedLevelName.ToString().Equals("Level13a")==false)
+						// bosskill is set only while the boss's own kill is handled, so the boss's
+						// rig gives "Bip01" and every other rig "Bip001".
+						if(bosskill==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 						
-						if(Application.loadedLevelName.ToString().Equals("Level13a"))
+						if(bosskill==true)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -719,14 +724,14 @@ public class Hit_Body : AS_BulletHiter {
 						
 						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
 						
-						// Inside the Level8a branch this test is always false, so the camera
-						// always targets "Bip01" here.
-						if(Application.loadedLevelName.ToString().Equals("Level8a")==false)
+						// bosskill is set only while the boss's own kill is handled, so the boss's
+						// rig gives "Bip01" and every other rig "Bip001".
+						if(bosskill==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 						
-						if(Application.loadedLevelName.ToString().Equals("Level8a"))
+						if(bosskill==true)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -798,14 +803,14 @@ public class Hit_Body : AS_BulletHiter {
 
 						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
 
-						// Inside the Level3 branch this test is always false, so only the "Bip01"
-						// target below is ever used.
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						// bosskill is set only while the boss's own kill is handled, so the boss's
+						// rig gives "Bip01" and every other rig "Bip001".
+						if(bosskill==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(bosskill==true)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}

@@ -1530,6 +1530,8 @@ public class UserInterface : MonoBehaviour
                     }
                 }
             }
+        // The boss bonus belongs to the boss's own kill, so the flag is cleared once it is scored.
+        Hit_Body.bosskill = false;
     }
 
     /// <summary>

@@ -10,6 +10,11 @@ public class LevelTests : Play
 
 	static void Shoot(string target, string shot = "HeadShotFun") => Host.Click(target + "/Hit_Body." + shot);
 
+	static void ShootSoldiers(int count)
+	{
+		for (int k = 0; k < count; k++) Shoot(k == 0 ? "Soldier" : "Soldier" + k);
+	}
+
 	static void WaitUntil(Func<bool> done, float seconds)
 	{
 		for (int n = 0; n < seconds * 60 && !done(); n++) Host.Wait(Host.Step);
@@ -86,14 +91,16 @@ public class LevelTests : Play
 	{
 		Host.Start("Level2");
 		Shoot("Soldier");
-		Assert.Equal(6000, UserInterface.score);
-		Assert.Equal(3, Gun.totalkillenemy);
+		Assert.Equal(3000, UserInterface.score);
+		Assert.Equal(1, Gun.totalkillenemy);
 		Assert.Equal("Die", Obj("Soldier").GetComponent<Animation>().playing);
 		Assert.Equal(0.4f, Obj("Soldier").GetComponent<Animation>()["Die"].speed);
 		Shoot("Soldier");
-		Assert.Equal(6000, UserInterface.score);
-		Assert.Equal(0, PlayerPrefs.GetInt("Level3Lock"));
+		Assert.Equal(3000, UserInterface.score);
 		Shoot("Soldier1");
+		Shoot("Soldier2");
+		Assert.Equal(0, PlayerPrefs.GetInt("Level3Lock"));
+		Shoot("Soldier3");
 		Assert.Equal(1, PlayerPrefs.GetInt("Level3Lock"));
 		Assert.True(UserInterface.level2complete);
 		Assert.Equal(new[] { "Evnonix_ApplovinUnityAdmob" }, AdsManager.Instance.Requests);
@@ -110,11 +117,11 @@ public class LevelTests : Play
 	public void L2_ScoreThresholdsUnlockTheNextLevelPerFamily()
 	{
 		var levels = new (string level, int soldiers, bool boss, string unlocks)[] {
-			("Level1", 1, false, "Level2Lock"), ("Level2", 2, false, "Level3Lock"), ("Level3", 2, true, "Level4Lock"),
-			("Level4", 2, false, "Level5Lock"), ("Level5", 2, false, "Level6Lock"), ("Level6a", 2, false, "Level7aLock"),
-			("Level7a", 3, false, "Level8aLock"), ("Level8a", 2, true, "Level9aLock"), ("Level9a", 4, false, "Level10aLock"),
-			("Level10a", 4, false, "Level11aLock"), ("Level11a", 3, false, "Level12aLock"), ("Level12a", 5, false, "Level13aLock"),
-			("Level13a", 2, true, "Level14aLock"), ("Level14a", 6, false, "Level15aLock"), ("Level15a", 6, false, "Level15aLock") };
+			("Level1", 1, false, "Level2Lock"), ("Level2", 4, false, "Level3Lock"), ("Level3", 2, true, "Level4Lock"),
+			("Level4", 4, false, "Level5Lock"), ("Level5", 4, false, "Level6Lock"), ("Level6a", 4, false, "Level7aLock"),
+			("Level7a", 5, false, "Level8aLock"), ("Level8a", 2, true, "Level9aLock"), ("Level9a", 8, false, "Level10aLock"),
+			("Level10a", 8, false, "Level11aLock"), ("Level11a", 6, false, "Level12aLock"), ("Level12a", 9, false, "Level13aLock"),
+			("Level13a", 2, true, "Level14aLock"), ("Level14a", 11, false, "Level15aLock"), ("Level15a", 11, false, "Level15aLock") };
 		foreach (var (level, soldiers, boss, unlocks) in levels)
 		{
 			PlayerPrefs.DeleteAll();
@@ -138,7 +145,7 @@ public class LevelTests : Play
 	public void L2_CompletingLevel15aReopensMission15()
 	{
 		Host.Start("Level15a");
-		for (int k = 0; k < 6; k++) Shoot(k == 0 ? "Soldier" : "Soldier" + k);
+		ShootSoldiers(11);
 		Assert.True(UserInterface.level15complete);
 		Assert.False(UserInterface.level5complete);
 		menu.levelSelection = true;
@@ -194,15 +201,29 @@ public class LevelTests : Play
 	[Fact]
 	public void L3_BossKillGivesTheBossScore()
 	{
-		Host.Start("Level3");
-		Shoot("Boss");
-		Assert.True(Hit_Body.bosskill);
-		Assert.True(UserInterface.level3complete);
-		Assert.Equal(1, PlayerPrefs.GetInt("Level4Lock"));
-		Assert.Equal(0.4f, Obj("Boss").GetComponent<Animation>()["maleDeath01"].speed);
-		Assert.Equal(0, Obj("BossGuard").GetComponent<iMove>().speed);
-		Assert.Equal("Idle1", Obj("BossGuard").GetComponent<Animation>().playing);
-		NoErrors();
+		foreach (var (level, unlocks) in new[] { ("Level3", "Level4Lock"), ("Level8a", "Level9aLock"), ("Level13a", "Level14aLock") })
+		{
+			Host.Start(level);
+			int kills = Gun.totalkillenemy;
+			var look = ((GameObject)UnityEngine.Object.Instantiate(Scenes.PlayerBullet, Vector3.zero, Quaternion.identity)).GetComponentInChildren<smoothlookAtCS>();
+			Shoot("Boss");
+			Assert.Equal(1, PlayerPrefs.GetInt(unlocks));
+			Assert.Equal(kills + 1, Gun.totalkillenemy);
+			Assert.Equal("maleDeath01", Obj("Boss").GetComponent<Animation>().playing);
+			Assert.Equal(0.4f, Obj("Boss").GetComponent<Animation>()["maleDeath01"].speed);
+			Assert.Same(Obj("Boss").transform.FindChild("Bip01"), look.target);
+			Assert.Equal(0, Obj("BossGuard").GetComponent<iMove>().speed);
+			Assert.Equal("Idle1", Obj("BossGuard").GetComponent<Animation>().playing);
+
+			// A soldier killed after the boss dies and scores as a soldier.
+			int score = UserInterface.score;
+			Shoot("Soldier", "BodyShotFun");
+			Shoot("Soldier", "BodyShotFun");
+			Assert.Equal("Die", Obj("Soldier").GetComponent<Animation>().playing);
+			Assert.Same(Obj("Soldier").transform.FindChild("Bip001"), look.target);
+			Assert.Equal(score + 4000, UserInterface.score);
+			NoErrors();
+		}
 	}
 
 	[Fact]
@@ -324,15 +345,13 @@ public class LevelTests : Play
 	public void L9_ACivilianDeathTurnsTheCompletionIntoAFail()
 	{
 		Host.Start("Level5");
-		Shoot("Soldier");
-		Shoot("Soldier1");
+		ShootSoldiers(4);
 		Host.Wait(2.1f);
 		Assert.True(UI.LevelCompleteGM.activeSelf);
 
 		Host.Start("Level5");
 		Obj("GameObject0").GetComponent<AttackOnCivilian>().civiliandeathBool = true;
-		Shoot("Soldier");
-		Shoot("Soldier1");
+		ShootSoldiers(4);
 		Assert.False(UserInterface.levelCompBool);
 		Host.Wait(2.3f);
 		Assert.True(UI.LevelFailGM.activeSelf);
