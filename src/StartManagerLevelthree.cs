@@ -88,8 +88,8 @@ public void GamePlayActive()
     cash.SetActive(true);
   boss.GetComponent<iMove>().enabled = true;
   bossgaurd.GetComponent<iMove>().enabled = true;
-    // Deactivating this object right away cancels the pending avd Invoke, so the guns and HUD may
-    // never switch on.
+    // Deactivating this object right away does not cancel the pending avd Invoke, so the guns and
+    // HUD still switch on after one second.
     this.gameObject.SetActive(false);
     
 }

@@ -1652,15 +1652,17 @@ public class menu : MonoBehaviour
         Application.Quit();
     }
     /// <summary>
-    /// This hides the dialog without toggling quitDialog, so the next ExitBtnClick flips it back to
-    /// false and does not reopen the dialog.
+    /// This closes the dialog as ExitBtnClick's second press does, so the next ExitBtnClick opens it again.
     /// </summary>
     public void nobtnclick()
     {
         AudioSource.PlayClipAtPoint(click, cam.transform.position, PlayerPrefs.GetFloat("sound"));
+        quitDialog = false;
         quitGO.SetActive(false);
         menuButtonGm.SetActive(true);
         title.SetActive(true);
+        cash.SetActive(true);
+        shopbtn.SetActive(true);
     }
     public void morebtnclick()
     {
