@@ -15,6 +15,9 @@ public class LevelTests : Play
 		for (int k = 0; k < count; k++) Shoot(k == 0 ? "Soldier" : "Soldier" + k);
 	}
 
+	/// <summary>Fires the player's bullet, whose camera is the scene's kill camera (tag myActionCam), and returns its look-at.</summary>
+	static smoothlookAtCS KillCamera() => ((GameObject)UnityEngine.Object.Instantiate(Scenes.PlayerBullet, Vector3.zero, Quaternion.identity)).GetComponentInChildren<smoothlookAtCS>();
+
 	static void WaitUntil(Func<bool> done, float seconds)
 	{
 		for (int n = 0; n < seconds * 60 && !done(); n++) Host.Wait(Host.Step);
@@ -184,13 +187,13 @@ public class LevelTests : Play
 	public void L2_KillCameraAimsAtBip001AndAtBip01OnBossLevels()
 	{
 		Host.Start("Level2");
-		var look = ((GameObject)UnityEngine.Object.Instantiate(Scenes.PlayerBullet, Vector3.zero, Quaternion.identity)).GetComponentInChildren<smoothlookAtCS>();
+		var look = KillCamera();
 		Shoot("Soldier", "BodyShotFun");
 		Shoot("Soldier", "BodyShotFun");
 		Assert.Same(Obj("Soldier").transform.FindChild("Bip001"), look.target);
 
 		Host.Start("Level3");
-		look = ((GameObject)UnityEngine.Object.Instantiate(Scenes.PlayerBullet, Vector3.zero, Quaternion.identity)).GetComponentInChildren<smoothlookAtCS>();
+		look = KillCamera();
 		Shoot("Boss", "BodyShotFun");
 		Shoot("Boss", "BodyShotFun");
 		Assert.Same(Obj("Boss").transform.FindChild("Bip01"), look.target);
@@ -205,7 +208,7 @@ public class LevelTests : Play
 		{
 			Host.Start(level);
 			int kills = Gun.totalkillenemy;
-			var look = ((GameObject)UnityEngine.Object.Instantiate(Scenes.PlayerBullet, Vector3.zero, Quaternion.identity)).GetComponentInChildren<smoothlookAtCS>();
+			var look = KillCamera();
 			Shoot("Boss");
 			Assert.Equal(1, PlayerPrefs.GetInt(unlocks));
 			Assert.Equal(kills + 1, Gun.totalkillenemy);
