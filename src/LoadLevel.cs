@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Once this object comes within 2 units of Firstcamera, it calls menu.startwriting after a delay
-/// that depends on menu.qwe.
+/// that depends on menu.missionNumber.
 /// </summary>
 public class LoadLevel : MonoBehaviour {
 
@@ -31,26 +31,26 @@ void Update ()
 		
 		levelbool=true;
 		
-if(menu.qwe==1){Invoke("Loadlevel1",0.5f);}
+if(menu.missionNumber==1){Invoke("Loadlevel1",0.5f);}
 
 		// Values 2 to 4 wait 0 s, the others 1 to 15 wait 0.5 s; other values never load anything.
-		if(menu.qwe==2){Invoke("Loadlevel1",0f);}
-		if(menu.qwe==3){Invoke("Loadlevel1",0f);}
-		if(menu.qwe==4){Invoke("Loadlevel1",0f);}
+		if(menu.missionNumber==2){Invoke("Loadlevel1",0f);}
+		if(menu.missionNumber==3){Invoke("Loadlevel1",0f);}
+		if(menu.missionNumber==4){Invoke("Loadlevel1",0f);}
 		
-		if(menu.qwe==5){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==6){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==7){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==8){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==9){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==10){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==11){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==12){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==5){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==6){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==7){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==8){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==9){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==10){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==11){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==12){Invoke("Loadlevel1",0.5f);}
 		
-		if(menu.qwe==13){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==13){Invoke("Loadlevel1",0.5f);}
 		
-		if(menu.qwe==14){Invoke("Loadlevel1",0.5f);}
-		if(menu.qwe==15){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==14){Invoke("Loadlevel1",0.5f);}
+		if(menu.missionNumber==15){Invoke("Loadlevel1",0.5f);}
 	}
 	
 }

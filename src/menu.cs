@@ -18,75 +18,75 @@ public class menu : MonoBehaviour
     /// </summary>
     public static int totalMcash = 0;
     /// <summary>
-    /// This picks the briefing text for the current mission number qwe (1 to 15). Any other value
+    /// This picks the briefing text for the current missionNumber (1 to 15). Any other value
     /// leaves message empty, so TypeText types nothing and never shows the play button.
     /// </summary>
     public void startwriting()
     {
         message = string.Empty;
-        if (qwe == 1)
+        if (missionNumber == 1)
         {
             message = message1;
         }
-        if (qwe == 2)
+        if (missionNumber == 2)
         {
             message = message2;
         }
-        if (qwe == 3)
+        if (missionNumber == 3)
         {
             message = message3;
         }
-        if (qwe == 4)
+        if (missionNumber == 4)
         {
             message = message4;
         }
-        if (qwe == 5)
+        if (missionNumber == 5)
         {
             message = message5;
         }
-        if (qwe == 6)
+        if (missionNumber == 6)
         {
             message = message6;
         }
-        if (qwe == 7)
+        if (missionNumber == 7)
         {
             message = message7;
         }
-        if (qwe == 8)
+        if (missionNumber == 8)
         {
             message = message8;
         }
-        if (qwe == 9)
+        if (missionNumber == 9)
         {
             message = message9;
         }
-        if (qwe == 10)
+        if (missionNumber == 10)
         {
             message = message10;
         }
-        if (qwe == 11)
+        if (missionNumber == 11)
         {
             message = message11;
         }
-        // This repeats the qwe == 8 case. It assigns the same string, so the result does not
-        // change.
-        if (qwe == 8)
+        // This repeats the missionNumber == 8 case. It assigns the same string, so the result does
+        // not change.
+        if (missionNumber == 8)
         {
             message = message8;
         }
-        if (qwe == 12)
+        if (missionNumber == 12)
         {
             message = message12;
         }
-        if (qwe == 13)
+        if (missionNumber == 13)
         {
             message = message13;
         }
-        if (qwe == 14)
+        if (missionNumber == 14)
         {
             message = message14;
         }
-        if (qwe == 15)
+        if (missionNumber == 15)
         {
             message = message15;
         }
@@ -1743,77 +1743,77 @@ public class menu : MonoBehaviour
 
 
     /// <summary>
-    /// qwe is the current mission number, 1 to 15, or 0 when no briefing is open. It is static so
-    /// it persists across the scene reload.
+    /// missionNumber is the current mission, 1 to 15, or 0 when no briefing is open. It is static
+    /// so it persists across the scene reload.
     /// </summary>
-    public static int qwe;
+    public static int missionNumber;
     public GameObject playbtn1;
     public AudioClip typingSound;
     /// <summary>
-    /// This loads the scene for mission qwe. Levels 1 to 5 use plain names and 6 to 15 use an "a"
-    /// suffix. With qwe at 0 only the loading overlay appears.
+    /// This loads the scene for missionNumber. Levels 1 to 5 use plain names and 6 to 15 use
+    /// an "a" suffix. With missionNumber at 0 only the loading overlay appears.
     /// </summary>
     public void PlaybtnClick()
     {
         AudioSource.PlayClipAtPoint(click, cam.transform.position, PlayerPrefs.GetFloat("sound"));
         Loading.SetActive(true);
-        if (qwe == 1)
+        if (missionNumber == 1)
         {
             Application.LoadLevel("Level1");
         }
-        if (qwe == 2)
+        if (missionNumber == 2)
         {
             Application.LoadLevel("Level2");
         }
-        if (qwe == 3)
+        if (missionNumber == 3)
         {
             Application.LoadLevel("Level3");
         }
-        if (qwe == 4)
+        if (missionNumber == 4)
         {
             Application.LoadLevel("Level4");
         }
-        if (qwe == 5)
+        if (missionNumber == 5)
         {
             Application.LoadLevel("Level5");
         }
-        if (qwe == 6)
+        if (missionNumber == 6)
         {
             Application.LoadLevel("Level6a");
         }
-        if (qwe == 7)
+        if (missionNumber == 7)
         {
             Application.LoadLevel("Level7a");
         }
-        if (qwe == 8)
+        if (missionNumber == 8)
         {
             Application.LoadLevel("Level8a");
         }
-        if (qwe == 9)
+        if (missionNumber == 9)
         {
             Application.LoadLevel("Level9a");
         }
-        if (qwe == 10)
+        if (missionNumber == 10)
         {
             Application.LoadLevel("Level10a");
         }
-        if (qwe == 11)
+        if (missionNumber == 11)
         {
             Application.LoadLevel("Level11a");
         }
-        if (qwe == 12)
+        if (missionNumber == 12)
         {
             Application.LoadLevel("Level12a");
         }
-        if (qwe == 13)
+        if (missionNumber == 13)
         {
             Application.LoadLevel("Level13a");
         }
-        if (qwe == 14)
+        if (missionNumber == 14)
         {
             Application.LoadLevel("Level14a");
         }
-        if (qwe == 15)
+        if (missionNumber == 15)
         {
             Application.LoadLevel("Level15a");
         }
@@ -2080,7 +2080,7 @@ public class menu : MonoBehaviour
     {
         print("i m one");
         shopbtn.SetActive(false);
-        qwe = 1;
+        missionNumber = 1;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         AudioSource.PlayClipAtPoint(whooshSound, cam.transform.position, PlayerPrefs.GetFloat("sound"));
         missionDetailDialog = true;
@@ -2106,14 +2106,14 @@ public class menu : MonoBehaviour
 
     }
     /// <summary>
-    /// This closes a briefing. qwe becomes 0 and message empties, so the coroutine started here
-    /// ends at once. The camera flies back along Target1PathBack with follow cleared.
+    /// This closes a briefing. missionNumber becomes 0 and message empties, so the coroutine started
+    /// here ends at once. The camera flies back along Target1PathBack with follow cleared.
     /// </summary>
     public void mission1Backbtnclick()
     {
         print("i m 1");
         playbtn1.SetActive(false);
-        qwe = 0;
+        missionNumber = 0;
         AllText.text = string.Empty;
         message = string.Empty;
         StartCoroutine(TypeText());
@@ -2151,7 +2151,7 @@ public class menu : MonoBehaviour
         message = string.Empty;
         StartCoroutine(TypeText());
         shopbtn.SetActive(false);
-        qwe = 2;
+        missionNumber = 2;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         animationRun = true;
         missionDetailDialog = true;
@@ -2171,7 +2171,7 @@ public class menu : MonoBehaviour
     public void mission7abtnclick()
     {
         print("i m 2");
-        qwe = 7;
+        missionNumber = 7;
         AllText.text = string.Empty;
         message = string.Empty;
         StartCoroutine(TypeText());
@@ -2199,7 +2199,7 @@ public class menu : MonoBehaviour
         message = string.Empty;
         StartCoroutine(TypeText());
         shopbtn.SetActive(false);
-        qwe = 12;
+        missionNumber = 12;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         animationRun = true;
         missionDetailDialog = true;
@@ -2216,7 +2216,7 @@ public class menu : MonoBehaviour
     public void mission3btnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 3;
+        missionNumber = 3;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         animationRun = true;
         missionDetailDialog = true;
@@ -2236,7 +2236,7 @@ public class menu : MonoBehaviour
     public void mission8abtnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 8;
+        missionNumber = 8;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         animationRun = true;
         missionDetailDialog = true;
@@ -2253,7 +2253,7 @@ public class menu : MonoBehaviour
     public void mission13abtnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 13;
+        missionNumber = 13;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         animationRun = true;
         missionDetailDialog = true;
@@ -2270,7 +2270,7 @@ public class menu : MonoBehaviour
     public void mission4btnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 4;
+        missionNumber = 4;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;
@@ -2290,7 +2290,7 @@ public class menu : MonoBehaviour
     public void mission9abtnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 9;
+        missionNumber = 9;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;
@@ -2307,7 +2307,7 @@ public class menu : MonoBehaviour
     public void mission14abtnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 14;
+        missionNumber = 14;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;
@@ -2328,7 +2328,7 @@ public class menu : MonoBehaviour
     {
         print("i m 6a");
         shopbtn.SetActive(false);
-        qwe = 6;
+        missionNumber = 6;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         AudioSource.PlayClipAtPoint(whooshSound, cam.transform.position, PlayerPrefs.GetFloat("sound"));
         missionDetailDialog = true;
@@ -2347,7 +2347,7 @@ public class menu : MonoBehaviour
     {
         print("i m 11a");
         shopbtn.SetActive(false);
-        qwe = 11;
+        missionNumber = 11;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         AudioSource.PlayClipAtPoint(whooshSound, cam.transform.position, PlayerPrefs.GetFloat("sound"));
         missionDetailDialog = true;
@@ -2365,7 +2365,7 @@ public class menu : MonoBehaviour
     public void mission5btnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 5;
+        missionNumber = 5;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;
@@ -2385,7 +2385,7 @@ public class menu : MonoBehaviour
     public void mission10btnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 10;
+        missionNumber = 10;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;
@@ -2402,7 +2402,7 @@ public class menu : MonoBehaviour
     public void mission15btnclick()
     {
         shopbtn.SetActive(false);
-        qwe = 15;
+        missionNumber = 15;
         firstCamera.GetComponent<iMove>().currentPoint = 0;
         missionDetailDialog = true;
         animationRun = true;

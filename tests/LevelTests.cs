@@ -154,7 +154,7 @@ public class LevelTests : Play
 		menu.levelSelection = true;
 		Application.LoadLevel("Menu");
 		Host.Wait(0.1f);
-		Assert.Equal(15, menu.qwe);
+		Assert.Equal(15, menu.missionNumber);
 		Assert.True(menu.missionDetailDialog);
 	}
 

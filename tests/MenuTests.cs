@@ -173,7 +173,7 @@ public class MenuTests : Play
 		Host.Start("Menu");
 		Host.Click("menu.menustartbtn");
 		Host.Click("menu.mission2btnclick");
-		Assert.Equal(2, menu.qwe);
+		Assert.Equal(2, menu.missionNumber);
 		Assert.False(Menu.L1.activeSelf);
 		Host.Wait(2.5f);
 		Assert.False(Menu.Mission2DetailGM.activeSelf);
@@ -203,7 +203,7 @@ public class MenuTests : Play
 		Assert.True(menu.missionDetailDialog);
 		Host.Click("menu.mission1Backbtnclick");
 		Assert.False(menu.missionDetailDialog);
-		Assert.Equal(0, menu.qwe);
+		Assert.Equal(0, menu.missionNumber);
 		Assert.False(Menu.Mission1DetailGM.activeSelf);
 	}
 
@@ -268,7 +268,7 @@ public class MenuTests : Play
 		menu.levelSelection = true;
 		Host.Start("Menu");
 		Host.Wait(0.1f);
-		Assert.Equal(next, menu.qwe);
+		Assert.Equal(next, menu.missionNumber);
 		Assert.True(menu.missionDetailDialog);
 		Host.Wait(3f);
 		Assert.True(((GameObject)typeof(menu).GetField("Mission" + next + "DetailGM").GetValue(Menu)).activeSelf);
