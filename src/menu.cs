@@ -343,21 +343,21 @@ public class menu : MonoBehaviour
     public void HideCashMessage()
     {
         notenoughmoney = notenoughmoney.GetComponent<Text>();
-        Color ascp = notenoughmoney.color;
+        Color color = notenoughmoney.color;
 
-        ascp.a = 0;
+        color.a = 0;
 
-        notenoughmoney.color = ascp;
+        notenoughmoney.color = color;
 
     }
     public void ShowCashMessage()
     {
         notenoughmoney = notenoughmoney.GetComponent<Text>();
-        Color ascp = notenoughmoney.color;
+        Color color = notenoughmoney.color;
 
-        ascp.a = 1;
+        color.a = 1;
 
-        notenoughmoney.color = ascp;
+        notenoughmoney.color = color;
 
     }
 
