@@ -56,7 +56,7 @@ public class Hit_Body : AS_BulletHiter {
 			// named "User Interface" with a UserInterface component, or the lookup throws.
 			obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 
-			// A root with iMove must also have an iTween component, or line 36 throws. Speed is
+			// A root with iMove must also have an iTween component, or its iTween line throws. Speed is
 			// set to zero before the movers are disabled so the body stops where it was hit.
 			if (gameObject.transform.root.GetComponent<iMove>()!=null) 
 			{
@@ -121,10 +121,6 @@ public class Hit_Body : AS_BulletHiter {
 			// counts and scores. With one, it must carry smoothlookAtCS.
 			if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 			{
-				Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-					aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 				if(bosskill==false)
 				{
 					// FindChild returns null when the rig has no child named "Bip001", and reading
@@ -180,10 +176,6 @@ public class Hit_Body : AS_BulletHiter {
 
 		if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 		{
-			Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-			
-			aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-			
 			if(bosskill==false)
 			{
 				GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -233,10 +225,6 @@ public class Hit_Body : AS_BulletHiter {
 		
 		if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 		{
-			Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-			
-			aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-			
 			if(bosskill==false)
 			{
 				GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -316,10 +304,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 					}
 	
@@ -363,10 +347,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						// Outside Level3 this test is always true, so in this branch the camera
 						// always targets "Bip001".
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
@@ -420,10 +400,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 					}
 	
@@ -465,10 +441,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 					}
 	
@@ -507,10 +479,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -558,10 +526,6 @@ public class Hit_Body : AS_BulletHiter {
 					
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-						
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-						
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -641,10 +605,6 @@ public class Hit_Body : AS_BulletHiter {
 					
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-						
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-						
 						// bosskill is set only while the boss's own kill is handled, so the boss's
 						// rig gives "Bip01" and every other rig "Bip001".
 						if(bosskill==false)
@@ -720,10 +680,6 @@ public class Hit_Body : AS_BulletHiter {
 					
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-						
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-						
 						// bosskill is set only while the boss's own kill is handled, so the boss's
 						// rig gives "Bip01" and every other rig "Bip001".
 						if(bosskill==false)
@@ -799,10 +755,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						// bosskill is set only while the boss's own kill is handled, so the boss's
 						// rig gives "Bip01" and every other rig "Bip001".
 						if(bosskill==false)
@@ -855,10 +807,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -906,10 +854,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -957,10 +901,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -1009,10 +949,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -1061,10 +997,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
@@ -1113,10 +1045,6 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						Transform aa=GameObject.FindGameObjectWithTag("myActionCam").transform;
-
-						aa=GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target;
-
 						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
