@@ -83,7 +83,7 @@ public class EnemyAttack : MonoBehaviour {
 		{
 			FireFun ();
 			if(GameObject.FindGameObjectWithTag ("Player")!=null){
-				transform.LookAt (GameObject.FindGameObjectWithTag ("Player").gameObject.transform);
+				transform.LookAt (GameObject.FindGameObjectWithTag ("Player").transform);
 			}
 			// Reschedules itself every FireFunRate seconds. Once a check fails, the loop ends and
 			// nothing here restarts it.
@@ -99,7 +99,7 @@ public class EnemyAttack : MonoBehaviour {
 			if(GameObject.Find("Point"))
 			{
 				if(GameObject.FindGameObjectWithTag ("Player")!=null){
-					transform.LookAt (GameObject.FindGameObjectWithTag ("Player").gameObject.transform);
+					transform.LookAt (GameObject.FindGameObjectWithTag ("Player").transform);
 				}
 				// The bullet comes fireRate seconds after the shot animation starts, and both
 				// death checks run again then.

@@ -5,6 +5,6 @@ public class FanRotate : MonoBehaviour {
 	public GameObject fan;
 	void LateUpdate () {
 		// 300 degrees per second about local Y, independent of frame rate.
-		transform.gameObject.transform.Rotate(0,300*Time.deltaTime,0);
+		transform.Rotate(0,300*Time.deltaTime,0);
 	}
 }

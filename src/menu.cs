@@ -2098,7 +2098,7 @@ public class menu : MonoBehaviour
         obj1.StartMove();
         // This looks up a scene object by exact name and throws if "SoldierTarget1" is missing.
         enemyTransform = GameObject.Find("SoldierTarget1").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
 
     public void le()
@@ -2163,7 +2163,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target2Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget2").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Mission 7 reuses mission 2's camera path and target.
@@ -2187,7 +2187,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target2Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget2").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Mission 12 reuses Target2Path but follows SoldierTarget3.
@@ -2211,7 +2211,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target2Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget3").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission3btnclick()
     {
@@ -2228,7 +2228,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target3Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget3").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Missions 8 and 13 reuse mission 3's path and target.
@@ -2248,7 +2248,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target3Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget3").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission13abtnclick()
     {
@@ -2265,7 +2265,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target3Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget3").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission4btnclick()
     {
@@ -2282,7 +2282,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target4Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget4").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Missions 9 and 14 reuse mission 4's path and target and its 2-second panel delay.
@@ -2302,7 +2302,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target4Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget4").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission14abtnclick()
     {
@@ -2319,7 +2319,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target4Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget4").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Missions 6 and 11 reuse Target1Path but follow SoldierTarget2.
@@ -2341,7 +2341,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<SmoothCameraFollow>().enabled = true;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget2").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission11abtnclick()
     {
@@ -2360,7 +2360,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<SmoothCameraFollow>().enabled = true;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget2").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission5btnclick()
     {
@@ -2377,7 +2377,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target5Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget5").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     /// <summary>
     /// Missions 10 and 15 reuse mission 5's path and target.
@@ -2397,7 +2397,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target5Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget5").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission15btnclick()
     {
@@ -2414,7 +2414,7 @@ public class menu : MonoBehaviour
         firstCamera.GetComponent<iMove>().pathContainer = Target5Path;
         obj1.StartMove();
         enemyTransform = GameObject.Find("SoldierTarget5").transform;
-        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform.transform;
+        firstCamera.GetComponent<SmoothCameraFollow>().target = enemyTransform;
     }
     public void mission6btnclick()
     {

@@ -80,7 +80,7 @@ bool startBool;
 		if(startBool)
 		{
 			// Moves the whole root object, not only this camera, at 100 units per scaled second.
-			gameObject.transform.root.gameObject.transform.Translate (Vector3.forward * Time.deltaTime*100.0f);
+			gameObject.transform.root.Translate (Vector3.forward * Time.deltaTime*100.0f);
 		}
 
 		if(enemy != null)

@@ -157,7 +157,7 @@ if(GunHanddle.gunnumber==5)
 			if(Gun.Zooming)
 			{
 				pivotPoint = new Vector2(Screen.width / 2, Screen.height / 2);
-				GUIUtility.RotateAroundPivot((float)rotAngle, pivotPoint);
+				GUIUtility.RotateAroundPivot(rotAngle, pivotPoint);
 				GUI.DrawTexture(new Rect(Screen.width * 0.44f, Screen.height * 0.05f, Screen.width * 0.4f, Screen.width * 0.4f),  xx);
 			}
 			// The Gun is re-enabled on every GUI pass while not paused or ended, reversing the
