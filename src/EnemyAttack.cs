@@ -34,15 +34,15 @@ public class EnemyAttack : MonoBehaviour {
 	
 		MFlash.SetActive(false);
 
-		if (Application.loadedLevelName.ToString().Equals ("Level4")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
+		if (Application.loadedLevelName.Equals ("Level4")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
 		{
 			idleAnim();
 		}
-		if (Application.loadedLevelName.ToString().Equals ("Level9a")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
+		if (Application.loadedLevelName.Equals ("Level9a")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
 		{
 			idleAnim();
 		}
-		if (Application.loadedLevelName.ToString().Equals ("Level14a")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
+		if (Application.loadedLevelName.Equals ("Level14a")&&gameObject.GetComponent<Hit_Body>().isEnemyDead==false) 
 		{
 			idleAnim();
 		}

@@ -69,11 +69,11 @@ public class Hit_Body : AS_BulletHiter {
 
 			// Level13a and Level8a each handle the kill in their own block below, so that a head
 			// shot counts one kill, plays one death clip and scores once in every level.
-			if(Application.loadedLevelName.ToString().Equals("Level13a")==false && Application.loadedLevelName.ToString().Equals("Level8a")==false)
+			if(Application.loadedLevelName.Equals("Level13a")==false && Application.loadedLevelName.Equals("Level8a")==false)
 			{
 			// In Level3 the boss is told apart by the root tag "Boss". It sets bosskill and plays
 			// "maleDeath01" instead of "Die".
-			if(Application.loadedLevelName.ToString().Equals("Level3"))
+			if(Application.loadedLevelName.Equals("Level3"))
 			{
 				if(gameObject.transform.root.tag!="Boss")
 				{
@@ -98,7 +98,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+			if(Application.loadedLevelName.Equals("Level3")==false)
 			{
 				anim.CrossFade("Die");
 			}
@@ -139,7 +139,7 @@ public class Hit_Body : AS_BulletHiter {
 			}
 			else
 			{
-		if(Application.loadedLevelName.ToString().Equals("Level13a"))
+		if(Application.loadedLevelName.Equals("Level13a"))
 		{
 			if(gameObject.transform.root.tag!="Boss")
 			{
@@ -161,7 +161,7 @@ public class Hit_Body : AS_BulletHiter {
 					gameObject.transform.root.GetComponent<Animation>()["maleDeath01"].speed = 0.4f;
 			}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level13a")==false)
+		if(Application.loadedLevelName.Equals("Level13a")==false)
 		{
 			anim.CrossFade("Die");
 		}
@@ -188,7 +188,7 @@ public class Hit_Body : AS_BulletHiter {
 		}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level8a"))
+		if(Application.loadedLevelName.Equals("Level8a"))
 		{
 			if(gameObject.transform.root.tag!="Boss")
 			{
@@ -210,7 +210,7 @@ public class Hit_Body : AS_BulletHiter {
 					gameObject.transform.root.GetComponent<Animation>()["maleDeath01"].speed = 0.4f;
 			}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level8a")==false)
+		if(Application.loadedLevelName.Equals("Level8a")==false)
 		{
 			anim.CrossFade("Die");
 		}
@@ -265,7 +265,7 @@ public class Hit_Body : AS_BulletHiter {
 
 			// Scene names are matched exactly and case-sensitively. Renaming a scene silently
 			// drops its enemies out of every branch.
-			if(Application.loadedLevelName.ToString().Equals("Level1"))
+			if(Application.loadedLevelName.Equals("Level1"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -311,7 +311,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level2"))
+			if(Application.loadedLevelName.Equals("Level2"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -349,12 +349,12 @@ public class Hit_Body : AS_BulletHiter {
 					{
 						// Outside Level3 this test is always true, so in this branch the camera
 						// always targets "Bip001".
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -364,7 +364,7 @@ public class Hit_Body : AS_BulletHiter {
 				
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level6a"))
+			if(Application.loadedLevelName.Equals("Level6a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -407,7 +407,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level11a"))
+			if(Application.loadedLevelName.Equals("Level11a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -448,7 +448,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level7a"))
+			if(Application.loadedLevelName.Equals("Level7a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -479,12 +479,12 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -495,7 +495,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level12a"))
+			if(Application.loadedLevelName.Equals("Level12a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -526,12 +526,12 @@ public class Hit_Body : AS_BulletHiter {
 					
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 						
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -542,7 +542,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level13a"))
+			if(Application.loadedLevelName.Equals("Level13a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -623,7 +623,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 			
-			if(Application.loadedLevelName.ToString().Equals("Level8a"))
+			if(Application.loadedLevelName.Equals("Level8a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -698,7 +698,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level3"))
+			if(Application.loadedLevelName.Equals("Level3"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 
@@ -773,7 +773,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level4"))
+			if(Application.loadedLevelName.Equals("Level4"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -807,12 +807,12 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -823,7 +823,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level9a"))
+			if(Application.loadedLevelName.Equals("Level9a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -854,12 +854,12 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -870,7 +870,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level14a"))
+			if(Application.loadedLevelName.Equals("Level14a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -901,12 +901,12 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -917,55 +917,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level5"))
-			{
-				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
-				
-				if(totalHit==1)
-				{
-					obj1.scorefun();
-					
-					anim=gameObject.transform.root.GetComponent<Animation>();
-					gameObject.transform.root.GetComponent<EnemyAttack>().enabled=true;
-
-					Invoke("hitAnim",0.2f);
-					gameObject.transform.root.GetComponent<EnemyAttack>().timeAttack=1;
-
-				}
-				
-				if(totalHit==2)
-				{
-					isEnemyDead=true;
-
-					gameObject.transform.root.GetComponent<EnemyAttack>().enabled=false;
-
-					anim=gameObject.transform.root.GetComponent<Animation>();
-					
-					anim.CrossFade("Die");
-
-					Gun.totalkillenemy++;
-
-					gameObject.transform.root.GetComponent<Animation>()["Die"].speed = 0.4f;
-
-					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
-					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
-						{
-							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
-						}
-
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
-						{
-							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
-						}
-
-					}	
-	
-					obj1.scorefun();
-				}
-			}
-
-			if(Application.loadedLevelName.ToString().Equals("Level10a"))
+			if(Application.loadedLevelName.Equals("Level5"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -997,12 +949,12 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}
@@ -1013,7 +965,7 @@ public class Hit_Body : AS_BulletHiter {
 				}
 			}
 
-			if(Application.loadedLevelName.ToString().Equals("Level15a"))
+			if(Application.loadedLevelName.Equals("Level10a"))
 			{
 				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
 				
@@ -1045,12 +997,60 @@ public class Hit_Body : AS_BulletHiter {
 
 					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
 					{
-						if(Application.loadedLevelName.ToString().Equals("Level3")==false)
+						if(Application.loadedLevelName.Equals("Level3")==false)
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
 						}
 
-						if(Application.loadedLevelName.ToString().Equals("Level3"))
+						if(Application.loadedLevelName.Equals("Level3"))
+						{
+							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
+						}
+
+					}	
+	
+					obj1.scorefun();
+				}
+			}
+
+			if(Application.loadedLevelName.Equals("Level15a"))
+			{
+				obj1=GameObject.Find("User Interface").GetComponent<UserInterface>();
+				
+				if(totalHit==1)
+				{
+					obj1.scorefun();
+					
+					anim=gameObject.transform.root.GetComponent<Animation>();
+					gameObject.transform.root.GetComponent<EnemyAttack>().enabled=true;
+
+					Invoke("hitAnim",0.2f);
+					gameObject.transform.root.GetComponent<EnemyAttack>().timeAttack=1;
+
+				}
+				
+				if(totalHit==2)
+				{
+					isEnemyDead=true;
+
+					gameObject.transform.root.GetComponent<EnemyAttack>().enabled=false;
+
+					anim=gameObject.transform.root.GetComponent<Animation>();
+					
+					anim.CrossFade("Die");
+
+					Gun.totalkillenemy++;
+
+					gameObject.transform.root.GetComponent<Animation>()["Die"].speed = 0.4f;
+
+					if(GameObject.FindGameObjectWithTag("myActionCam")!=null)
+					{
+						if(Application.loadedLevelName.Equals("Level3")==false)
+						{
+							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip001").transform;
+						}
+
+						if(Application.loadedLevelName.Equals("Level3"))
 						{
 							GameObject.FindGameObjectWithTag("myActionCam").GetComponent<smoothlookAtCS>().target=gameObject.transform.root.FindChild("Bip01").transform;
 						}

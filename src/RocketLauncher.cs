@@ -17,11 +17,11 @@ public class RocketLauncher : MonoBehaviour {
 		// The launch comes one second after the camera switches on.
 		Invoke("attack", 1);
 
-		 if(Application.loadedLevelName.ToString().Equals("Level4"))
+		 if(Application.loadedLevelName.Equals("Level4"))
 			at=GameObject.Find ("Level4Attack").GetComponent<AttackOnCar>();
-		 if(Application.loadedLevelName.ToString().Equals("Level9a"))
+		 if(Application.loadedLevelName.Equals("Level9a"))
 			at=GameObject.Find ("Level9aAttack").GetComponent<AttackOnCar>();
-		 if(Application.loadedLevelName.ToString().Equals("Level14a"))
+		 if(Application.loadedLevelName.Equals("Level14a"))
 			at=GameObject.Find ("Level14aAttack").GetComponent<AttackOnCar>();
 
 		 vam =GameObject.Find("vam");

@@ -72,7 +72,7 @@ public class StartManagerLevelSix : MonoBehaviour {
 			
 			// Matches only if AllText starts empty, since letters are appended to its existing
 			// text.
-			if(AllText.text == message.ToString())
+			if(AllText.text == message)
 			{
 				playBtn.SetActive(true);
 				soundController.Play();

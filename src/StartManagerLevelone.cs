@@ -66,7 +66,7 @@ public class StartManagerLevelone : MonoBehaviour {
 			AudioSource.PlayClipAtPoint(typingSound,cam.transform.position,PlayerPrefs.GetFloat("sound"));
 
 			// Matches only if AllText starts empty, since letters are appended to its text.
-			if (AllText.text == message.ToString ()) {
+			if (AllText.text == message) {
 
 				playBtn.SetActive (true);
 				soundController.Play();

@@ -46,7 +46,7 @@ public class StartManagerLevelthree : MonoBehaviour
            AudioSource.PlayClipAtPoint(typingSound, cam.transform.position,PlayerPrefs.GetFloat("sound"));
                 // Compares the whole typed text to the message, so any text already in AllText
                 // before typing means the play button never appears.
-                if (AllText.text.ToString()==message.ToString())
+                if (AllText.text==message)
                 {   playBtn.SetActive(true);
                     soundController.Play();
     

@@ -44,7 +44,7 @@ public class StartManagerLeveltwo : MonoBehaviour
             AudioSource.PlayClipAtPoint(typingSound, cam.transform.position,PlayerPrefs.GetFloat("sound"));
                 // Matches only when AllText started empty; otherwise the play button and music
                 // never come on.
-                if (AllText.text.ToString()==message.ToString())
+                if (AllText.text==message)
                 {   playBtn.SetActive(true);
                     soundController.Play();
     

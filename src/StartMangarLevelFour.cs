@@ -39,7 +39,7 @@ public class StartMangarLevelFour : MonoBehaviour
                  AllText.text += alphabet;
                 AudioSource.PlayClipAtPoint(typingSound, cam.transform.position,PlayerPrefs.GetFloat("sound"));
                 // Needs AllText to start empty, or the play button never appears.
-                if (AllText.text.ToString()==message.ToString())
+                if (AllText.text==message)
                 {   playBtn.SetActive(true);
                     soundController.Play();
     

@@ -184,19 +184,19 @@ public class UserInterface : MonoBehaviour
 
         // Level3, Level8a and Level13a start their soldiers on their own, eight seconds after
         // load; other levels depend on run being called from elsewhere, for example through RunO.
-        if (Application.loadedLevelName.ToString().Equals("Level3"))
+        if (Application.loadedLevelName.Equals("Level3"))
         {
 
             Invoke("run", 8); 
         }
 		
-		 if (Application.loadedLevelName.ToString().Equals("Level8a"))
+		 if (Application.loadedLevelName.Equals("Level8a"))
         {
 
             Invoke("run", 8); 
         }
 		
-		 if (Application.loadedLevelName.ToString().Equals("Level13a"))
+		 if (Application.loadedLevelName.Equals("Level13a"))
         {
 
             Invoke("run", 8); 
@@ -253,27 +253,27 @@ public class UserInterface : MonoBehaviour
         attackoncarGO.SetActive(false);
 
 
-        if (Application.loadedLevelName.ToString().Equals("Level2"))
+        if (Application.loadedLevelName.Equals("Level2"))
             {
 
             Invoke("comingtarget", 1);
         }
         
-        if (Application.loadedLevelName.ToString().Equals("Level3"))
+        if (Application.loadedLevelName.Equals("Level3"))
             {
 
             Invoke("comingtarget", 2);
             HeliCAmera.SetActive(false);
         }
 		
-		 if (Application.loadedLevelName.ToString().Equals("Level8a"))
+		 if (Application.loadedLevelName.Equals("Level8a"))
             {
 
             Invoke("comingtarget", 2);
             HeliCAmera.SetActive(false);
         }
 		
-		 if (Application.loadedLevelName.ToString().Equals("Level13a"))
+		 if (Application.loadedLevelName.Equals("Level13a"))
             {
 
             Invoke("comingtarget", 2);
@@ -317,7 +317,7 @@ public class UserInterface : MonoBehaviour
         // For these single-soldier levels, h1 is bound once here. run and hitAnim later use h1
         // without a null check, so the scene needs an object named "Soldier" that carries iMove,
         // iTween and EnemyAttack.
-        if (Application.loadedLevelName.ToString().Equals("Level1"))
+        if (Application.loadedLevelName.Equals("Level1"))
         {
             if (GameObject.Find("Soldier"))
             {
@@ -325,7 +325,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 
-		if (Application.loadedLevelName.ToString().Equals("Level6a"))
+		if (Application.loadedLevelName.Equals("Level6a"))
         {
             if (GameObject.Find("Soldier"))
             {
@@ -333,7 +333,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 		
-		 if (Application.loadedLevelName.ToString().Equals("Level11a"))
+		 if (Application.loadedLevelName.Equals("Level11a"))
         {
             if (GameObject.Find("Soldier"))
             {
@@ -343,7 +343,7 @@ public class UserInterface : MonoBehaviour
 
         // On these levels h1 is bound one second later through sol1, while h2 is bound
         // immediately.
-        if (Application.loadedLevelName.ToString().Equals("Level7a"))
+        if (Application.loadedLevelName.Equals("Level7a"))
         {
             Invoke("sol1", 1);
             if (GameObject.Find("Soldier2"))
@@ -354,7 +354,7 @@ public class UserInterface : MonoBehaviour
             solider2 = GameObject.Find("Soldier2");
         }
 		
-		if (Application.loadedLevelName.ToString().Equals("Level12a"))
+		if (Application.loadedLevelName.Equals("Level12a"))
         {
             Invoke("sol1", 1);
             if (GameObject.Find("Soldier2"))
@@ -365,7 +365,7 @@ public class UserInterface : MonoBehaviour
             solider2 = GameObject.Find("Soldier2");
         }
 						
-		if (Application.loadedLevelName.ToString().Equals("Level2"))
+		if (Application.loadedLevelName.Equals("Level2"))
         {
             Invoke("sol1", 1);
             if (GameObject.Find("Soldier2"))
@@ -402,18 +402,18 @@ public class UserInterface : MonoBehaviour
 		
 		// On these levels civilian-kill feedback starts out armed, while every other level clears
 		// it above.
-		if(Application.loadedLevelName.ToString().Equals("Level4"))
+		if(Application.loadedLevelName.Equals("Level4"))
 		{
 		Hit_Body.civiliankillsound = true;
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level14a"))
+		if(Application.loadedLevelName.Equals("Level14a"))
 		{
 		Hit_Body.civiliankillsound = true;
 		}
 		
 		
-		if(Application.loadedLevelName.ToString().Equals("Level9a"))
+		if(Application.loadedLevelName.Equals("Level9a"))
 		{
 		Hit_Body.civiliankillsound = true;
 		}
@@ -448,7 +448,7 @@ public class UserInterface : MonoBehaviour
     /// </summary>
     public void LateUpdate()
     {
-        if (Application.loadedLevelName.ToString().Equals("Level3"))
+        if (Application.loadedLevelName.Equals("Level3"))
         {
 
             if (heliCanFly)
@@ -468,7 +468,7 @@ public class UserInterface : MonoBehaviour
 
         }
 		
-		  if (Application.loadedLevelName.ToString().Equals("Level8a"))
+		  if (Application.loadedLevelName.Equals("Level8a"))
         {
 
             if (heliCanFly)
@@ -485,7 +485,7 @@ public class UserInterface : MonoBehaviour
 
         }
 		
-		  if (Application.loadedLevelName.ToString().Equals("Level13a"))
+		  if (Application.loadedLevelName.Equals("Level13a"))
         {
 
             if (heliCanFly)
@@ -741,7 +741,7 @@ public class UserInterface : MonoBehaviour
     /// </summary>
     public void LevelFailDelayFun()
     {
-        if (!Application.loadedLevelName.ToString().Equals("Level3"))
+        if (!Application.loadedLevelName.Equals("Level3"))
         {
             if (GameObject.FindGameObjectWithTag("myActionCam") == null)
             {
@@ -761,7 +761,7 @@ public class UserInterface : MonoBehaviour
 
         // On helicopter levels, the player view is handed over to HeliCAmera. The Boss is then
         // hidden and the helicopter flies off three seconds later.
-        if (Application.loadedLevelName.ToString().Equals("Level3"))
+        if (Application.loadedLevelName.Equals("Level3"))
         {
             Player.SetActive(false);
             Fire.SetActive(false);
@@ -790,7 +790,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 
-        if(!Application.loadedLevelName.ToString().Equals("Level13a"))
+        if(!Application.loadedLevelName.Equals("Level13a"))
          {
             if (GameObject.FindGameObjectWithTag("myActionCam") == null)
             {
@@ -808,7 +808,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 
-        if (Application.loadedLevelName.ToString().Equals("Level13a"))
+        if (Application.loadedLevelName.Equals("Level13a"))
         {
             Player.SetActive(false);
             Fire.SetActive(false);
@@ -834,7 +834,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 		
-		  if(!Application.loadedLevelName.ToString().Equals("Level8a"))
+		  if(!Application.loadedLevelName.Equals("Level8a"))
          {
             if (GameObject.FindGameObjectWithTag("myActionCam") == null)
             {
@@ -852,7 +852,7 @@ public class UserInterface : MonoBehaviour
             }
         }
 
-        if (Application.loadedLevelName.ToString().Equals("Level8a"))
+        if (Application.loadedLevelName.Equals("Level8a"))
         {
             Player.SetActive(false);
             Fire.SetActive(false);
@@ -976,7 +976,7 @@ public class UserInterface : MonoBehaviour
             Player.SetActive(false);
             // On levels other than Level3, the FPS camera is detached before Player is
             // deactivated, so the camera stays active and keeps rendering the fail screen.
-            if(!Application.loadedLevelName.ToString().Equals("Level3"))
+            if(!Application.loadedLevelName.Equals("Level3"))
             {
             FPSCAmera.transform.parent = null;
                 }
@@ -1026,68 +1026,68 @@ public class UserInterface : MonoBehaviour
         if (!levelFailBool || !pauseBool)
         {
 		
-       if (Application.loadedLevelName.ToString().Equals("Level1"))
+       if (Application.loadedLevelName.Equals("Level1"))
             {
                 Invoke("LevelComFun", 1);
             }
 			
-		if (Application.loadedLevelName.ToString().Equals("Level6a"))
+		if (Application.loadedLevelName.Equals("Level6a"))
             {
                 Invoke("LevelComFun", 1);
             }
-            if (Application.loadedLevelName.ToString().Equals("Level7a"))
+            if (Application.loadedLevelName.Equals("Level7a"))
             {
                 Invoke("LevelComFun", 3);
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level8a"))
+			if (Application.loadedLevelName.Equals("Level8a"))
             {
                 Invoke("LevelComFun", 2f);
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level9a"))
+			if (Application.loadedLevelName.Equals("Level9a"))
             {
                 Invoke("LevelComFun", 2);
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level11a"))
+			if (Application.loadedLevelName.Equals("Level11a"))
             {
                 Invoke("LevelComFun", 1);
             }
         
-			 if (Application.loadedLevelName.ToString().Equals("Level12a"))
+			 if (Application.loadedLevelName.Equals("Level12a"))
             {
                 Invoke("LevelComFun", 3);
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level13a"))
+			if (Application.loadedLevelName.Equals("Level13a"))
             {
                 Invoke("LevelComFun", 2f);
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level14a"))
+			if (Application.loadedLevelName.Equals("Level14a"))
             {
                 Invoke("LevelComFun", 2);
             }
 
-            if (Application.loadedLevelName.ToString().Equals("Level2"))
+            if (Application.loadedLevelName.Equals("Level2"))
             {
                 Invoke("LevelComFun", 3);
             }
 			
-            if(Application.loadedLevelName.ToString().Equals("Level3"))
+            if(Application.loadedLevelName.Equals("Level3"))
             {
                 Invoke("LevelComFun", 2);
             }
             
-			if (Application.loadedLevelName.ToString().Equals("Level4"))
+			if (Application.loadedLevelName.Equals("Level4"))
             {
                 Invoke("LevelComFun", 2);
             }
             
 			// On these levels, killing the target does not count if a civilian died. The
 			// completion is turned into a fail, and levelCompBool is cleared again.
-			if (Application.loadedLevelName.ToString().Equals("Level5"))
+			if (Application.loadedLevelName.Equals("Level5"))
             {
                 // This requires an object named "GameObject0" with AttackOnCivilian in these
                 // scenes.
@@ -1102,7 +1102,7 @@ public class UserInterface : MonoBehaviour
                 }
             }
 			
-			 if (Application.loadedLevelName.ToString().Equals("Level10a"))
+			 if (Application.loadedLevelName.Equals("Level10a"))
             {
                 if (GameObject.Find("GameObject0").GetComponent<AttackOnCivilian>().civiliandeathBool)
                 {
@@ -1115,7 +1115,7 @@ public class UserInterface : MonoBehaviour
                 }
             }
 			
-			if (Application.loadedLevelName.ToString().Equals("Level15a"))
+			if (Application.loadedLevelName.Equals("Level15a"))
             {
                 if (GameObject.Find("GameObject0").GetComponent<AttackOnCivilian>().civiliandeathBool)
                 {
@@ -1190,7 +1190,7 @@ public class UserInterface : MonoBehaviour
     /// </summary>
     public void scorefun()
     {   
-		if (!Application.loadedLevelName.ToString().Equals("Level3"))
+		if (!Application.loadedLevelName.Equals("Level3"))
         {
             score += 1000;
         }
@@ -1212,7 +1212,7 @@ public class UserInterface : MonoBehaviour
 
         // Level1 completes on exactly 1000, which is only possible on the first call. More points
         // are added after the checks, so a second call already starts at 4000 or more.
-        if (Application.loadedLevelName.ToString().Equals("Level1"))
+        if (Application.loadedLevelName.Equals("Level1"))
 		{
             if (score == 1000)
             {
@@ -1237,7 +1237,7 @@ public class UserInterface : MonoBehaviour
 
 		// A single boss kill reaches 8000 (1000 + 8000 = 9000). On Level3, where no kill bonus
 		// comes first, the boss kill alone gives 8000.
-		if(Application.loadedLevelName.ToString().Equals("Level2"))
+		if(Application.loadedLevelName.Equals("Level2"))
 		{
 				if (score >= 8000)
 				{
@@ -1255,7 +1255,7 @@ public class UserInterface : MonoBehaviour
 				}
 		}
 
-		if(Application.loadedLevelName.ToString().Equals("Level3"))
+		if(Application.loadedLevelName.Equals("Level3"))
 		{
 			if (score >= 8000)
 			{
@@ -1273,7 +1273,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level8a"))
+		if(Application.loadedLevelName.Equals("Level8a"))
 		{
 			if (score >= 8000)
 			{
@@ -1291,7 +1291,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level13a"))
+		if(Application.loadedLevelName.Equals("Level13a"))
 		{
 			if (score >= 8000)
 			{
@@ -1309,7 +1309,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
         
-		if(Application.loadedLevelName.ToString().Equals("Level4"))
+		if(Application.loadedLevelName.Equals("Level4"))
 		{
 			if (score >= 8000)
 			{
@@ -1327,7 +1327,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level14a"))
+		if(Application.loadedLevelName.Equals("Level14a"))
 		{
 			if (score >= 30000)
 			{
@@ -1346,7 +1346,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level9a"))
+		if(Application.loadedLevelName.Equals("Level9a"))
 		{
 			if (score >= 20000)
 			{
@@ -1364,7 +1364,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if (Application.loadedLevelName.ToString().Equals("Level5"))
+		if (Application.loadedLevelName.Equals("Level5"))
 		{
 			if (score >= 8000)
 			{
@@ -1379,7 +1379,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 
-		if (Application.loadedLevelName.ToString().Equals("Level10a"))
+		if (Application.loadedLevelName.Equals("Level10a"))
 		{
 			if (score >= 20000)
 			{
@@ -1394,7 +1394,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if (Application.loadedLevelName.ToString().Equals("Level15a"))
+		if (Application.loadedLevelName.Equals("Level15a"))
 		{
 			if (score >= 30000)
 			{
@@ -1411,7 +1411,7 @@ public class UserInterface : MonoBehaviour
 
 		// Level6a disables Player right away and completes after a delay too small to notice. Its
 		// LevelComDelayFun delay is the one that actually counts.
-		if(Application.loadedLevelName.ToString().Equals("Level6a"))
+		if(Application.loadedLevelName.Equals("Level6a"))
 		{
 			if (score >= 8000)
 			{
@@ -1428,7 +1428,7 @@ public class UserInterface : MonoBehaviour
 			}
 			
 		}
-		if(Application.loadedLevelName.ToString().Equals("Level11a"))
+		if(Application.loadedLevelName.Equals("Level11a"))
 		{
 			if (score >= 16000)
 			{
@@ -1448,7 +1448,7 @@ public class UserInterface : MonoBehaviour
 			}
 		}
 		
-		if(Application.loadedLevelName.ToString().Equals("Level7a"))
+		if(Application.loadedLevelName.Equals("Level7a"))
 		{
 			if (score >= 12000)
 			{
@@ -1466,7 +1466,7 @@ public class UserInterface : MonoBehaviour
 				
 			}
 		}
-		if(Application.loadedLevelName.ToString().Equals("Level12a"))
+		if(Application.loadedLevelName.Equals("Level12a"))
 		{
 			if (score >= 25000)
 			{
@@ -1488,7 +1488,7 @@ public class UserInterface : MonoBehaviour
 		// These additions run after every check. On a normal kill they add 2000 more (1000 +
 		// 1000), or 1000 on Level8a and Level13a. On a boss kill they add a further 16000. The
 		// next call's threshold check sees all of this.
-		if (!Application.loadedLevelName.ToString().Equals("Level8a"))
+		if (!Application.loadedLevelName.Equals("Level8a"))
         {
             score += 1000;
         }
@@ -1510,7 +1510,7 @@ public class UserInterface : MonoBehaviour
 		}
 		
 		
-		if (!Application.loadedLevelName.ToString().Equals("Level13a"))
+		if (!Application.loadedLevelName.Equals("Level13a"))
         {
             score += 1000;
         }
@@ -1684,7 +1684,7 @@ public class UserInterface : MonoBehaviour
     /// </summary>
     public void run()
     {
-        if (Application.loadedLevelName.ToString().Equals("Level1"))
+        if (Application.loadedLevelName.Equals("Level1"))
         {
             if (GameObject.Find("Soldier"))
             {
@@ -1717,7 +1717,7 @@ public class UserInterface : MonoBehaviour
                 }
             }
         }
-			if(Application.loadedLevelName.ToString().Equals("Level2"))
+			if(Application.loadedLevelName.Equals("Level2"))
 			{
 						soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1731,7 +1731,7 @@ public class UserInterface : MonoBehaviour
 								}
 			}
 			
-			if(Application.loadedLevelName.ToString().Equals("Level7a"))
+			if(Application.loadedLevelName.Equals("Level7a"))
 			{
 						soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1745,7 +1745,7 @@ public class UserInterface : MonoBehaviour
 								}
 			}
 			
-			if(Application.loadedLevelName.ToString().Equals("Level12a"))
+			if(Application.loadedLevelName.Equals("Level12a"))
 			{
 						soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1758,7 +1758,7 @@ public class UserInterface : MonoBehaviour
 									}
 								}
 			}
-			 if (Application.loadedLevelName.ToString().Equals("Level3"))
+			 if (Application.loadedLevelName.Equals("Level3"))
 				{
 							soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1772,7 +1772,7 @@ public class UserInterface : MonoBehaviour
 								}
 				}
 			
-			if (Application.loadedLevelName.ToString().Equals("Level8a"))
+			if (Application.loadedLevelName.Equals("Level8a"))
 				{
 							soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1786,7 +1786,7 @@ public class UserInterface : MonoBehaviour
 								}
 				}
 				
-				if (Application.loadedLevelName.ToString().Equals("Level13a"))
+				if (Application.loadedLevelName.Equals("Level13a"))
 				{
 							soldierAll = GameObject.FindGameObjectsWithTag("Soldier");
 							for(int i=0; i < soldierAll.Length; i++)
@@ -1803,7 +1803,7 @@ public class UserInterface : MonoBehaviour
 				
 				// Level4 triggers every enemy group by tag. Any object that has iMove must also
 				// have iTween, because both are disabled together.
-				if (Application.loadedLevelName.ToString().Equals("Level4"))
+				if (Application.loadedLevelName.Equals("Level4"))
 				{
 
 
@@ -1910,7 +1910,7 @@ public class UserInterface : MonoBehaviour
 								
 				}									
 			
-				if (Application.loadedLevelName.ToString().Equals("Level6a"))
+				if (Application.loadedLevelName.Equals("Level6a"))
 				{
 					if (GameObject.Find("Soldier"))
 					{
@@ -1944,7 +1944,7 @@ public class UserInterface : MonoBehaviour
 					}
 				}
 				
-				if (Application.loadedLevelName.ToString().Equals("Level11a"))
+				if (Application.loadedLevelName.Equals("Level11a"))
 				{
 				
 					if (GameObject.Find("Soldier"))
@@ -2015,7 +2015,7 @@ public class UserInterface : MonoBehaviour
 				// Here every object tagged as a soldier must have EnemyAttack, and each female
 				// civilian must have an Animation component, because these are used without a null
 				// check.
-				if (Application.loadedLevelName.ToString().Equals("Level10a"))
+				if (Application.loadedLevelName.Equals("Level10a"))
 				{
 					runanimbool=true;
 					
@@ -2055,7 +2055,7 @@ public class UserInterface : MonoBehaviour
 					}
 				    }
 					
-				 if (Application.loadedLevelName.ToString().Equals("Level15a"))
+				 if (Application.loadedLevelName.Equals("Level15a"))
 				{
 					runanimbool=true;
 					
@@ -2095,7 +2095,7 @@ public class UserInterface : MonoBehaviour
 					}
 				    }
 					
-        if (Application.loadedLevelName.ToString().Equals("Level5"))
+        if (Application.loadedLevelName.Equals("Level5"))
             {
                 runanimbool = true;
 

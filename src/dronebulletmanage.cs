@@ -64,72 +64,72 @@ public class dronebulletmanage : MonoBehaviour {
 				// no damage.
 				if(GameObject.FindGameObjectWithTag("myActionCam")==null){
 									
-				if (Application.loadedLevelName.ToString ().Equals ("Level1")) {
+				if (Application.loadedLevelName.Equals ("Level1")) {
 					UserInterface.healthOfPlayer -= 3;
 					DisableBlood.blood = true;
 					
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level2")) {
+				if (Application.loadedLevelName.Equals ("Level2")) {
 					UserInterface.healthOfPlayer -= 1;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level3")) {
+				if (Application.loadedLevelName.Equals ("Level3")) {
 					UserInterface.healthOfPlayer -= 1;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level4")) {
+				if (Application.loadedLevelName.Equals ("Level4")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level5")) {
+				if (Application.loadedLevelName.Equals ("Level5")) {
 					UserInterface.healthOfPlayer -= 3;
 					DisableBlood.blood = true;
 				}
 
-				if (Application.loadedLevelName.ToString ().Equals ("Level10a")) {
+				if (Application.loadedLevelName.Equals ("Level10a")) {
 					UserInterface.healthOfPlayer -= 1;
 					DisableBlood.blood = true;
 				}
 				
-				if (Application.loadedLevelName.ToString ().Equals ("Level15a")) {
+				if (Application.loadedLevelName.Equals ("Level15a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 				}
 
 				
-				if (Application.loadedLevelName.ToString ().Equals ("Level6a")) {
+				if (Application.loadedLevelName.Equals ("Level6a")) {
 					UserInterface.healthOfPlayer -= 3;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level11a")) {
+				if (Application.loadedLevelName.Equals ("Level11a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 					
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level7a")) {
+				if (Application.loadedLevelName.Equals ("Level7a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level12a")) {
+				if (Application.loadedLevelName.Equals ("Level12a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 					
 				}
 				
-				if (Application.loadedLevelName.ToString ().Equals ("Level8a")) {
+				if (Application.loadedLevelName.Equals ("Level8a")) {
 					UserInterface.healthOfPlayer -= 1;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level13a")) {
+				if (Application.loadedLevelName.Equals ("Level13a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 					
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level9a")) {
+				if (Application.loadedLevelName.Equals ("Level9a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 				}
-				if (Application.loadedLevelName.ToString ().Equals ("Level14a")) {
+				if (Application.loadedLevelName.Equals ("Level14a")) {
 					UserInterface.healthOfPlayer -= 2;
 					DisableBlood.blood = true;
 					

@@ -107,13 +107,13 @@ public class menu : MonoBehaviour
         {
             if (missionDetailDialog)
             {
-                AllText.text += alphabet.ToString();
+                AllText.text += alphabet;
                 AudioSource.PlayClipAtPoint(typingSound, cam.transform.position, PlayerPrefs.GetFloat("sound"));
             }
             // When the displayed text matches the whole message, typing is done. Clearing
             // animationRun is what lets Escape close the briefing in Update, and the play button
             // appears only at this point.
-            if (AllText.text == message.ToString())
+            if (AllText.text == message)
             {
                 animationRun = false;
 

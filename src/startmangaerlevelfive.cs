@@ -79,7 +79,7 @@ public class startmangaerlevelfive : MonoBehaviour {
 
 			// Play appears only once the typed text equals the whole message; text already in
 			// AllText beforehand would stop this from matching.
-			if(AllText.text==message.ToString())
+			if(AllText.text==message)
 			{
 				playBtn.SetActive(true);
 				soundController.Play();
