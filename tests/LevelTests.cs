@@ -36,7 +36,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L1_LevelStartsPlay()
+	public void LevelStartsPlay()
 	{
 		PlayerPrefs.SetInt("totalcash", 500);
 		UserInterface.healthOfPlayer = 5;
@@ -56,7 +56,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L1_BossLevelSendsItsSoldiersAfterEightSecondsAndTheBossWalks()
+	public void BossLevelSendsItsSoldiersAfterEightSecondsAndTheBossWalks()
 	{
 		Host.Start("Level3");
 		var boss = Obj("Boss").transform.position;
@@ -69,7 +69,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L1_HelpTypesTheBriefingFirst()
+	public void HelpTypesTheBriefingFirst()
 	{
 		StartManagerLevelone.help = true;
 		Host.Start("Level1");
@@ -90,7 +90,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_HeadShotsScoreOnceAndCompleteTheLevel()
+	public void HeadShotsScoreOnceAndCompleteTheLevel()
 	{
 		Host.Start("Level2");
 		Shoot("Soldier");
@@ -117,7 +117,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_ScoreThresholdsUnlockTheNextLevelPerFamily()
+	public void ScoreThresholdsUnlockTheNextLevelPerFamily()
 	{
 		var levels = new (string level, int soldiers, bool boss, string unlocks)[] {
 			("Level1", 1, false, "Level2Lock"), ("Level2", 4, false, "Level3Lock"), ("Level3", 2, true, "Level4Lock"),
@@ -145,7 +145,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_CompletingLevel15aReopensMission15()
+	public void CompletingLevel15aReopensMission15()
 	{
 		Host.Start("Level15a");
 		ShootSoldiers(11);
@@ -159,7 +159,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_WoundTurnsTheEnemyAndTheSecondBodyShotKills()
+	public void WoundTurnsTheEnemyAndTheSecondBodyShotKills()
 	{
 		Host.Start("Level1");
 		var attack = Obj("Soldier").GetComponent<EnemyAttack>();
@@ -184,7 +184,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_KillCameraAimsAtBip001AndAtBip01OnBossLevels()
+	public void KillCameraAimsAtBip001AndAtBip01OnBossLevels()
 	{
 		Host.Start("Level2");
 		var look = KillCamera();
@@ -202,7 +202,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L3_BossKillGivesTheBossScore()
+	public void BossKillGivesTheBossScore()
 	{
 		foreach (var (level, unlocks) in new[] { ("Level3", "Level4Lock"), ("Level8a", "Level9aLock"), ("Level13a", "Level14aLock") })
 		{
@@ -230,7 +230,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L3_EscapedBossFliesOffAndTheLevelFails()
+	public void EscapedBossFliesOffAndTheLevelFails()
 	{
 		Host.Start("Level3");
 		var heli = UI.heliGO.transform;
@@ -249,7 +249,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L4_ShootingACivilianFailsTheLevel()
+	public void ShootingACivilianFailsTheLevel()
 	{
 		Host.Start("Level1");
 		Shoot("CivilianBody", "CivilianShotFun");
@@ -262,7 +262,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L5_EnemyBulletsHurtThePlayerAndFlashTheBlood()
+	public void EnemyBulletsHurtThePlayerAndFlashTheBlood()
 	{
 		Host.Start("Level1");
 		var blood = Obj("BloodOverlay").GetComponent<UnityEngine.UI.Image>();
@@ -278,7 +278,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L5_EmptyHealthFailsTheLevel()
+	public void EmptyHealthFailsTheLevel()
 	{
 		Host.Start("Level2");
 		Host.Click("UserInterface.RunO");
@@ -292,7 +292,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L6_DronesShootAtThePlayer()
+	public void DronesShootAtThePlayer()
 	{
 		Host.Start("Level6a");
 		Assert.True(Obj("Drone4").GetComponent<DroneAttack>().enabled);
@@ -305,7 +305,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L7_TargetReachingTheEndPointFailsTheLevel()
+	public void TargetReachingTheEndPointFailsTheLevel()
 	{
 		Host.Start("Level1");
 		WaitUntil(() => UI.LevelFailGM.activeSelf, 25);
@@ -316,7 +316,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L8_RocketOnTheCarFailsTheLevel()
+	public void RocketOnTheCarFailsTheLevel()
 	{
 		Host.Start("Level4");
 		Engine.Objects.First(g => g.name == "Rocket").SetActive(true);
@@ -345,7 +345,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L9_ACivilianDeathTurnsTheCompletionIntoAFail()
+	public void ACivilianDeathTurnsTheCompletionIntoAFail()
 	{
 		Host.Start("Level5");
 		ShootSoldiers(4);
@@ -362,7 +362,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L10_FailScreenShowsOnceWithItsReasons()
+	public void FailScreenShowsOnceWithItsReasons()
 	{
 		Host.Start("Level1");
 		UserInterface.healthOfPlayer = 1;
@@ -387,7 +387,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L11_PauseHoldsTheLevelAndResumes()
+	public void PauseHoldsTheLevelAndResumes()
 	{
 		Host.Start("Level1");
 		Host.Key("escape");
@@ -406,7 +406,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L11_PauseIsRefusedAfterAFailOrACompletion()
+	public void PauseIsRefusedAfterAFailOrACompletion()
 	{
 		Host.Start("Level1");
 		Host.Click("UserInterface.LevelFailfun");
@@ -421,7 +421,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L12_RestartReloadsTheLevelAndMenuGoesToTheMainMenu()
+	public void RestartReloadsTheLevelAndMenuGoesToTheMainMenu()
 	{
 		Host.Start("Level2");
 		Host.Wait(1.1f);
@@ -445,7 +445,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L12_NextButtonsLoadTheFollowingScene()
+	public void NextButtonsLoadTheFollowingScene()
 	{
 		var next = new Dictionary<string, string> {
 			["nextbtnclick"] = "Level2", ["nextbtnclick2"] = "Level3", ["nextbtnclick3"] = "Level4", ["nextbtnclick4"] = "Level5",
@@ -462,7 +462,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L13_ScopeDialStepsTheChosenRiflesZoom()
+	public void ScopeDialStepsTheChosenRiflesZoom()
 	{
 		GunHanddle.gunnumber = 2;
 		Host.Start("Level1");
@@ -482,7 +482,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L14_ActionCameraFollowsTheBulletAndSlowsTime()
+	public void ActionCameraFollowsTheBulletAndSlowsTime()
 	{
 		Host.Start("Level1");
 		var preset = Script<NewActionCamera>();
@@ -508,7 +508,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L14_BulletCameraSlowsTimeUntilTheBulletNearsItsEnemy()
+	public void BulletCameraSlowsTimeUntilTheBulletNearsItsEnemy()
 	{
 		Host.Start("Level2");
 		var soldier = Obj("Soldier");

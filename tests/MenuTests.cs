@@ -8,7 +8,7 @@ public class MenuTests : Play
 	static menu Menu => Script<menu>();
 
 	[Fact]
-	public void M1_MenuOpensFromSavedPrefs()
+	public void MenuOpensFromSavedPrefs()
 	{
 		PlayerPrefs.SetInt("Level3Lock", 1);
 		PlayerPrefs.SetInt("Level7aLock", 1);
@@ -31,7 +31,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M1_SavedMutedMusicShowsTheOffIconAndKeepsItsVolume()
+	public void SavedMutedMusicShowsTheOffIconAndKeepsItsVolume()
 	{
 		PlayerPrefs.SetFloat("once", 0.5f);
 		PlayerPrefs.SetFloat("music", 0f);
@@ -43,7 +43,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M2_SettingsStepMusicAndMuteSound()
+	public void SettingsStepMusicAndMuteSound()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.SettingBtnClick");
@@ -64,7 +64,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M2_VolumeStepsStopAtTheGuards()
+	public void VolumeStepsStopAtTheGuards()
 	{
 		Host.Start("Menu");
 		Menu.musicBar.fillAmount = 0.929f;
@@ -87,7 +87,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M3_GunShopShowsStatsAndBuyOrNext()
+	public void GunShopShowsStatsAndBuyOrNext()
 	{
 		PlayerPrefs.SetInt("unlockgun3", 1);
 		Host.Start("Menu");
@@ -113,7 +113,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M4_BuyingAtTheExactPriceAndOneShort()
+	public void BuyingAtTheExactPriceAndOneShort()
 	{
 		PlayerPrefs.SetInt("totalcash", 7000);
 		Host.Start("Menu");
@@ -137,7 +137,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M5_LevelSelectionShowsMarkersAndEscapeGoesToTheShop()
+	public void LevelSelectionShowsMarkersAndEscapeGoesToTheShop()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.menustartbtn");
@@ -168,7 +168,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_BriefingFliesInTypesAndCloses()
+	public void BriefingFliesInTypesAndCloses()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.menustartbtn");
@@ -193,7 +193,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_EscapeWaitsForTheTypingAndTheBackButtonClosesAtOnce()
+	public void EscapeWaitsForTheTypingAndTheBackButtonClosesAtOnce()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.menustartbtn");
@@ -208,7 +208,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M7_PlayLoadsTheMissionsScene()
+	public void PlayLoadsTheMissionsScene()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.mission8abtnclick");
@@ -222,7 +222,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M8_QuitDialogTogglesAsksForOneAdAndQuits()
+	public void QuitDialogTogglesAsksForOneAdAndQuits()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.ExitBtnClick");
@@ -240,7 +240,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M9_BackToMenuReloadsOnTheMainView()
+	public void BackToMenuReloadsOnTheMainView()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.startbtnclickStore");
@@ -262,7 +262,7 @@ public class MenuTests : Play
 	[InlineData(6, 7)]
 	[InlineData(8, 9)]
 	[InlineData(13, 14)]
-	public void M10_MenuOpensTheNextMissionAfterACompletedLevel(int completed, int next)
+	public void MenuOpensTheNextMissionAfterACompletedLevel(int completed, int next)
 	{
 		typeof(UserInterface).GetField("level" + completed + "complete").SetValue(null, true);
 		menu.levelSelection = true;
@@ -276,7 +276,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M11_MoreGamesAndRateUsOpenTheirAddresses()
+	public void MoreGamesAndRateUsOpenTheirAddresses()
 	{
 		Host.Start("Menu");
 		Host.Click("menu.morebtnclick");
@@ -292,7 +292,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M12_MenuPropsTurn()
+	public void MenuPropsTurn()
 	{
 		Host.Start("Menu");
 		var tyre = Obj("FrontTyre").transform;
