@@ -16,6 +16,9 @@ public static class Scenes
 	/// <summary>Soldiers per level: enough head shots to reach the level's score threshold.</summary>
 	static readonly int[] Soldiers = { 0, 1, 4, 2, 4, 4, 4, 5, 2, 8, 8, 6, 9, 2, 11, 11 };
 
+	/// <summary>The name of a level's k-th soldier: Soldier, Soldier1, Soldier2 ...</summary>
+	public static string SoldierName(int k) => k == 0 ? "Soldier" : "Soldier" + k;
+
 	/// <summary>Panels the scene starts with hidden.</summary>
 	static readonly HashSet<string> Hidden = new HashSet<string> {
 		"LevelFailGM", "LevelCompleteGM", "pauseGM", "healthEmpty", "tip1", "tip2", "blood", "isoldier",
@@ -157,7 +160,7 @@ public static class Scenes
 		Add<myActionCam>(bulletCamera);
 		PlayerBullet = Engine.Prefab(playerBullet);
 
-		var soldiers = Enumerable.Range(0, Soldiers[index]).Select(k => Enemy(k == 0 ? "Soldier" : "Soldier" + k, k * 4 - 8, 15, bullet, "Soldier", "Bip001")).ToList();
+		var soldiers = Enumerable.Range(0, Soldiers[index]).Select(k => Enemy(SoldierName(k), k * 4 - 8, 15, bullet, "Soldier", "Bip001")).ToList();
 		var male = Civilian("MaleCivilian", "maleCrouch", -6);
 		var female = Civilian("FemaleCivilian", "crouch", 6);
 		var manager = Obj("StartManager");

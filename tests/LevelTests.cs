@@ -12,7 +12,7 @@ public class LevelTests : Play
 
 	static void ShootSoldiers(int count)
 	{
-		for (int k = 0; k < count; k++) Shoot(k == 0 ? "Soldier" : "Soldier" + k);
+		for (int k = 0; k < count; k++) Shoot(Scenes.SoldierName(k));
 	}
 
 	/// <summary>Fires the player's bullet, whose camera is the scene's kill camera (tag myActionCam), and returns its look-at.</summary>
@@ -132,7 +132,7 @@ public class LevelTests : Play
 			for (int k = 0; k < soldiers; k++)
 			{
 				Assert.True(PlayerPrefs.GetInt(unlocks) == 0, level + " unlocked early");
-				Shoot(k == 0 ? "Soldier" : "Soldier" + k);
+				Shoot(Scenes.SoldierName(k));
 			}
 			if (boss)
 			{
