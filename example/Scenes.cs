@@ -19,10 +19,11 @@ public static class Scenes
 	/// <summary>The name of a level's k-th soldier: Soldier, Soldier1, Soldier2 ...</summary>
 	public static string SoldierName(int k) => k == 0 ? "Soldier" : "Soldier" + k;
 
-	/// <summary>Panels the scene starts with hidden.</summary>
-	static readonly HashSet<string> Hidden = new HashSet<string> {
+	/// <summary>Panels the scene starts with hidden; a briefing stays hidden until its mission is chosen.</summary>
+	static readonly HashSet<string> Hidden = new HashSet<string>(new[] {
 		"LevelFailGM", "LevelCompleteGM", "pauseGM", "healthEmpty", "tip1", "tip2", "blood", "isoldier",
-		"quitGO", "settingGO", "playbtn1", "comingsoon", "purchased", "inAppGO", "yellowLight" };
+		"quitGO", "settingGO", "playbtn1", "comingsoon", "purchased", "inAppGO", "yellowLight" }
+		.Concat(Enumerable.Range(1, 15).Select(k => "Mission" + k + "DetailGM")));
 
 	/// <summary>The player's bullet with its action camera, as the weapon kit fires it (a prefab of the loaded level).</summary>
 	public static GameObject PlayerBullet;

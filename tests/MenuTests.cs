@@ -257,6 +257,27 @@ public class MenuTests : Play
 		NoErrors();
 	}
 
+	[Fact]
+	public void EscapeFromALevelReturnsToLevelSelectionWithTheBriefingsClosed()
+	{
+		Host.Start("Menu");
+		Host.Click("menu.menustartbtn");
+		Host.Click("menu.mission7abtnclick");
+		Host.Wait(8f);
+		Host.Click("menu.PlaybtnClick");
+		Host.Wait(0.2f);
+		Host.Key("escape");
+		Host.Wait(0.2f);
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.True(Menu.levelButtonGm.activeSelf && Menu.L1.activeSelf && Menu.L15.activeSelf);
+		string[] Briefings() => Scenes.Panels.Where(p => p && p.activeInHierarchy && p.name.EndsWith("DetailGM")).Select(p => p.name).ToArray();
+		Assert.Empty(Briefings());
+		Host.Click("menu.mission3btnclick");
+		Host.Wait(3.1f);
+		Assert.Equal(new[] { "Mission3DetailGM" }, Briefings());
+		NoErrors();
+	}
+
 	[Theory]
 	[InlineData(5, 6)]
 	[InlineData(6, 7)]
