@@ -1,6 +1,7 @@
 // The example host: does the engine player's part on the engine stand-in. It loads a scene, runs
 // frames of 1/60 s and delivers button clicks, keys and touches, from typed commands.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -62,13 +63,16 @@ public static class Host
 		Engine.Frame(Step);
 	}
 
+	/// <summary>The names of the scene's panels and buttons that are shown.</summary>
+	public static IEnumerable<string> ShownPanels() => Scenes.Panels.Where(p => p && p.activeInHierarchy).Select(p => p.name);
+
 	/// <summary>The scene's name, the time scale, the panels shown, the UI and the saved prefs.</summary>
 	public static string Show()
 	{
 		var live = Engine.Live();
 		var s = new StringBuilder();
 		s.AppendLine($"scene {Application.loadedLevelName}, time scale {Time.timeScale:0.###}");
-		s.AppendLine("panels: " + string.Join(", ", Scenes.Panels.Where(p => p && p.activeInHierarchy).Select(p => p.name)));
+		s.AppendLine("panels: " + string.Join(", ", ShownPanels()));
 		foreach (var t in live.SelectMany(g => g.GetComponents<Text>()).Where(t => t.text != ""))
 			s.AppendLine($"text {t.name}: \"{t.text}\"" + (t.color.a < 1 ? $" (alpha {t.color.a:0.##})" : ""));
 		foreach (var i in live.SelectMany(g => g.GetComponents<Image>()).Where(i => i.name.EndsWith("Bar") || i.name.EndsWith("Power")))

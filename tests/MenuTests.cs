@@ -270,7 +270,7 @@ public class MenuTests : Play
 		Host.Wait(0.2f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Assert.True(Menu.levelButtonGm.activeSelf && Menu.L1.activeSelf && Menu.L15.activeSelf);
-		string[] Briefings() => Scenes.Panels.Where(p => p && p.activeInHierarchy && p.name.EndsWith("DetailGM")).Select(p => p.name).ToArray();
+		string[] Briefings() => Host.ShownPanels().Where(name => name.EndsWith("DetailGM")).ToArray();
 		Assert.Empty(Briefings());
 		Host.Click("menu.mission3btnclick");
 		Host.Wait(3.1f);
